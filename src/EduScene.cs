@@ -1,0 +1,28 @@
+/// <summary>
+/// Scene keys.
+/// </summary>
+public
+class
+EduScene
+{
+public
+const
+string
+Main
+=
+"main"
+;
+public
+const
+string
+Event
+=
+"event"
+;
+public
+EduScene
+(
+)
+{
+}
+}

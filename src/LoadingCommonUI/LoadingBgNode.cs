@@ -1,0 +1,32 @@
+namespace LoadingCommonUI
+{
+	using FairyGUI;
+	using FairyGUI.Utils;
+
+	public partial class LoadingBgNode : GComponent
+	{
+		/// <summary>
+		/// The loader at child 0 holds the background.
+		/// </summary>
+		public GLoader bg;
+		public const string URL = "ui://wo6ic6sipeaw10";
+
+		public LoadingBgNode()
+		{
+		}
+		
+		public static LoadingBgNode CreateInstance()
+		{
+			// The cast depends on a registration for LoadingBgNode's URL made before this call;
+			// none of the binders shown here registers it.
+			return (LoadingBgNode)UIPackage.CreateObject("LoadingCommonUI", "LoadingBgNode");
+		}
+
+		public override void ConstructFromXML(XML xml)
+		{
+			base.ConstructFromXML(xml);
+
+			bg = (GLoader)(this.GetChildAt(0));
+		}
+	}
+}

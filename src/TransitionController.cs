@@ -1,0 +1,39 @@
+/// <summary>
+/// This controller has no behaviour.
+/// </summary>
+public
+class
+TransitionController
+:
+UnityEngine
+.
+MonoBehaviour
+{
+public
+TransitionController
+(
+)
+{
+}
+private
+void
+OnDestroy
+(
+)
+{
+}
+private
+void
+Awake
+(
+)
+{
+}
+private
+void
+Start
+(
+)
+{
+}
+}
