@@ -1,3 +1,4 @@
+using FairyGUI;
 using System.Collections.Generic;
 using DG.Tweening;
 using UnityEngine;
@@ -133,7 +134,7 @@ public class AdMopubModelData : AdModelData
     {
         Debug.Log("OnRewardedVideoShownEvent: " + adUnitId);
 
-        GameSoundManager.playAds();
+        SoundManager.playAds();
     }
 
     private void OnRewardedVideoClickedEvent(string adUnitId)
@@ -231,6 +232,6 @@ public class AdMopubModelData : AdModelData
         PlayAdWithRewarded(rewarded);
 
         // Pairs with playAds in OnRewardedVideoShownEvent.
-        GameSoundManager.stopAds();
+        SoundManager.stopAds();
     }
 }

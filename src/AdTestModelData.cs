@@ -95,7 +95,7 @@ public class AdTestModelData : AdModelData
             //指定时间后模拟播放完成
             Timers.inst.Add(10, 1, this.PlayAdFinished);
             // Simulated play ends after 10 seconds, always with a reward.
-            GameSoundManager.playAds();
+            SoundManager.playAds();
             playStatus = AdsPlayStatus.Show;
         }
         return success;
@@ -110,7 +110,7 @@ public class AdTestModelData : AdModelData
         // Preloads the next simulated ad after each play.
         ScheduleRequestVideoAd();
 
-        GameSoundManager.stopAds();
+        SoundManager.stopAds();
     }
 
     public override void RequestVideoAdResultSuccess(object param = null)

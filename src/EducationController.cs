@@ -276,7 +276,7 @@ eduPanel
 =
 null
 ;
-GameSoundManager
+SoundManager
 .
 stopMusic
 (
@@ -462,7 +462,7 @@ PropertyTestLog
 "Profile EducationController Post Notification "
 )
 ;
-GameSoundManager
+SoundManager
 .
 playMusic
 (

@@ -173,7 +173,7 @@ public class TransitionWindow : PopupWindow<TransitionNode>
         
         if (this._sceneName == SceneName.EducationScene)
         {
-            GameSoundManager.playMusic("EducationBGM");
+            SoundManager.playMusic("EducationBGM");
         }
         this.checkCloseWindow();
     }

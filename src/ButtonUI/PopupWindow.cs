@@ -98,7 +98,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 	protected virtual void ShowAnimation(TweenCallback callback)
     {
 		// Sound plays for every show animation type, before the tween starts.
-		GameSoundManager.playSFX(PopupWindowSFX, 1f);
+		SoundManager.playSFX(PopupWindowSFX, 1f);
 		if(windowAniType == WindowAniType.Normal)
         {
 			NormalShowAnimation(callback);

@@ -252,7 +252,7 @@ namespace EducationUI
 		//private（SFX相关）
 		private void playShopSFX()
 		{
-			GameSoundManager.playSFX(CommonDefine.ShopBGMSFX, 1f);
+			SoundManager.playSFX(CommonDefine.ShopBGMSFX, 1f);
 		}
 		
 		private void OnApplicationFocus(bool focusStatus)

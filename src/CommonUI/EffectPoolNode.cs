@@ -1,0 +1,25 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+namespace CommonUI
+{
+    public class EffectPoolNode : FairyGUI.GComponent
+    {
+        public IObjectPool objectPool;
+        public string fileName;
+        public bool isDone;
+        public void Reload(string animationName) { throw new NotImplementedException(); }
+        public void Stop() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+public class NotificationManager
+{
+    public void Awake() { throw new NotImplementedException(); }
+    public void Register() { throw new NotImplementedException(); }
+    public void HandleLogin() { throw new NotImplementedException(); }
+    public bool GetNotificationsAllowed() { throw new NotImplementedException(); }
+    public void ScheduleLogin() { throw new NotImplementedException(); }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+public class GuideConfig
+{
+    public int Id { get; set; }
+    public string GuideName { get; set; }
+    public GuideTriggerConfig Trigger { get; set; }
+    public List<GuideStepConfig> Step { get; set; }
+}

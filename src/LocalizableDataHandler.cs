@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+public class LocalizableDataHandler
+{
+    public string LocalizedStringForKey(string key, bool toUpper) { throw new NotImplementedException(); }
+    public object GetLanguageList() { throw new NotImplementedException(); }
+    public void ReloadCurrentLocalizable() { throw new NotImplementedException(); }
+    public void ReloadFairyLocalizable() { throw new NotImplementedException(); }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+public class ResourceData
+{
+    public double count;
+    public void ReloadCount(double count) { throw new NotImplementedException(); }
+}

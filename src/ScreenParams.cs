@@ -1,0 +1,22 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+public static class ScreenParams
+{
+    public static readonly float Width;
+    public static readonly float Height;
+    public static readonly float IphoneXTopHeight;
+    public static readonly float IphoneXBottomHeight;
+    public static readonly int GuideLayerSortingOrder;
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using GameLib.NotificationCenter;
+using Object = UnityEngine.Object;
+
+namespace Spine.Unity
+{
+    public static class SkeletonAnimation_Init
+    {
+        public static SkeletonAnimation getSkeletonAnimationGGraph(string name, float scale, GGraph graph, bool loop) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,19 @@
+// Stand-in for AppsFlyer: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+public class AppsFlyer
+{
+    public static void trackRichEvent(string eventName, Dictionary<string, string> eventValues) { throw new NotImplementedException(); }
+    public static void setCustomerUserID(string id) { throw new NotImplementedException(); }
+}

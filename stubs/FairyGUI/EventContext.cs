@@ -1,0 +1,22 @@
+// Stand-in for FairyGUI: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+namespace FairyGUI
+{
+    public class EventContext
+    {
+        public object sender { get; set; }
+        public void StopPropagation() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for FairyGUI: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+namespace FairyGUI
+{
+    public class GLoader : FairyGUI.GObject
+    {
+        public string url { get; set; }
+        protected virtual void LoadExternal() { throw new NotImplementedException(); }
+        protected virtual void FreeExternal(NTexture texture) { throw new NotImplementedException(); }
+        protected void onExternalLoadSuccess(NTexture texture) { throw new NotImplementedException(); }
+        protected void onExternalLoadFailed() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for FairyGUI: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+namespace FairyGUI
+{
+    public class Timers
+    {
+        public static Timers inst { get; set; }
+        public void Add(float interval, int repeat, TimerCallback callback) { throw new NotImplementedException(); }
+        public void AddUpdate(TimerCallback callback) { throw new NotImplementedException(); }
+        public void Remove(TimerCallback callback) { throw new NotImplementedException(); }
+    }
+}

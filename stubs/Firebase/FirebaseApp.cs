@@ -1,0 +1,22 @@
+// Stand-in for Firebase: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+namespace Firebase
+{
+    public sealed class FirebaseApp
+    {
+        public static LogLevel LogLevel { get; set; }
+        public static Task<DependencyStatus> CheckAndFixDependenciesAsync() { throw new NotImplementedException(); }
+    }
+}

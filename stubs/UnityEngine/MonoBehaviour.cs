@@ -1,0 +1,24 @@
+// Stand-in for the Unity engine: only the members this game calls.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+using FairyGUI;
+using FairyGUI.Utils;
+using DG.Tweening;
+using ClockStone;
+using Object = UnityEngine.Object;
+
+namespace UnityEngine
+{
+    public class MonoBehaviour : UnityEngine.Component
+    {
+        public void StartCoroutine(IEnumerator routine) { throw new NotImplementedException(); }
+        public void StartCoroutine(string methodName) { throw new NotImplementedException(); }
+        public void StopCoroutine(string methodName) { throw new NotImplementedException(); }
+        public void StopAllCoroutines() { throw new NotImplementedException(); }
+    }
+}
