@@ -1018,4 +1018,18 @@ volume
 )
 ;
 }
+	/// <summary>
+	/// Music and sound pause while an ad plays, and resume after it.
+	/// </summary>
+	public static void playAds()
+	{
+		pauseMusic();
+		pauseSFX();
+	}
+
+	public static void stopAds()
+	{
+		resumeMusic();
+		resumeSFX();
+	}
 }
