@@ -1,22 +1,20 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
+// Stand-in for FairyGUI: a display node with children (those of its component).
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class Container : FairyGUI.DisplayObject
-    {
-        public int numChildren { get; set; }
-        public DisplayObject GetChildAt(int index) { throw new NotImplementedException(); }
-    }
+	public class Container : DisplayObject
+	{
+		internal readonly List<DisplayObject> children = new List<DisplayObject>();
+
+		public int numChildren
+		{
+			get { return children.Count; }
+		}
+
+		public DisplayObject GetChildAt(int index)
+		{
+			return children[index];
+		}
+	}
 }

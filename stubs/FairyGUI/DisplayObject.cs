@@ -1,28 +1,72 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: the display node of a GObject. Nothing is drawn: there are no meshes
+// or engine transforms; painting mode only records its state.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class DisplayObject
-    {
-        public NGraphics graphics { get; set; }
-        public NGraphics paintingGraphics { get; set; }
-        public Transform cachedTransform { get; set; }
-        public bool isDisposed { get; set; }
-        public float width { get; set; }
-        public float height { get; set; }
-        public void EnterPaintingMode(int requestorId, Margin? extend) { throw new NotImplementedException(); }
-        public void LeavePaintingMode(int requestorId) { throw new NotImplementedException(); }
-    }
+	public class DisplayObject
+	{
+		internal GObject gOwner;
+		int _paintingMode;
+
+		// no mesh: nothing is drawn
+		public NGraphics graphics
+		{
+			get { return null; }
+		}
+
+		public NGraphics paintingGraphics { get; private set; }
+
+		// no engine GameObject stands behind a display object here
+		public Transform cachedTransform
+		{
+			get { return null; }
+		}
+
+		public bool isDisposed { get; internal set; }
+
+		public float width
+		{
+			get { return gOwner == null ? 0 : gOwner.width; }
+			set
+			{
+				if (gOwner != null)
+				{
+					gOwner.width = value;
+				}
+			}
+		}
+
+		public float height
+		{
+			get { return gOwner == null ? 0 : gOwner.height; }
+			set
+			{
+				if (gOwner != null)
+				{
+					gOwner.height = value;
+				}
+			}
+		}
+
+		public void EnterPaintingMode(int requestorId, Margin? extend)
+		{
+			if (_paintingMode++ == 0)
+			{
+				paintingGraphics = new NGraphics();
+			}
+		}
+
+		public void LeavePaintingMode(int requestorId)
+		{
+			if (_paintingMode == 0 || isDisposed)
+			{
+				return;
+			}
+			if (--_paintingMode == 0)
+			{
+				paintingGraphics = null;
+			}
+		}
+	}
 }

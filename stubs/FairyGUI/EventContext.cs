@@ -1,22 +1,26 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: what an event handler receives.
 namespace FairyGUI
 {
-    public class EventContext
-    {
-        public object sender { get; set; }
-        public void StopPropagation() { throw new NotImplementedException(); }
-    }
+	public class EventContext
+	{
+		internal bool isStopped;
+
+		internal EventContext(string type, object data)
+		{
+			this.type = type;
+			this.data = data;
+		}
+
+		public string type { get; private set; }
+
+		// the object whose handler is running
+		public object sender { get; internal set; }
+
+		public object data { get; private set; }
+
+		public void StopPropagation()
+		{
+			isStopped = true;
+		}
+	}
 }

@@ -1,21 +1,13 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a graph (blank); it can hold a native display object.
 namespace FairyGUI
 {
-    public class GGraph : FairyGUI.GObject
-    {
-        public void SetNativeObject(DisplayObject obj) { throw new NotImplementedException(); }
-    }
+	public class GGraph : GObject
+	{
+		internal DisplayObject nativeObject;
+
+		public void SetNativeObject(DisplayObject obj)
+		{
+			nativeObject = obj;
+		}
+	}
 }

@@ -1,20 +1,7 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a group.
 namespace FairyGUI
 {
-    public class GGroup : FairyGUI.GObject
-    {
-    }
+	public class GGroup : GObject
+	{
+	}
 }

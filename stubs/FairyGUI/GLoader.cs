@@ -1,25 +1,83 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: a loader. A "ui://" url names a package item (art is blank); any other
+// url is loaded through LoadExternal, which subclasses (see UIObjectFactory.SetLoaderExtension)
+// override.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class GLoader : FairyGUI.GObject
-    {
-        public string url { get; set; }
-        protected virtual void LoadExternal() { throw new NotImplementedException(); }
-        protected virtual void FreeExternal(NTexture texture) { throw new NotImplementedException(); }
-        protected void onExternalLoadSuccess(NTexture texture) { throw new NotImplementedException(); }
-        protected void onExternalLoadFailed() { throw new NotImplementedException(); }
-    }
+	public class GLoader : GObject
+	{
+		string _url;
+		NTexture _externalTexture;
+
+		public string url
+		{
+			get { return _url; }
+			set
+			{
+				if (_url == value)
+				{
+					return;
+				}
+				ClearContent();
+				_url = value;
+				if (!string.IsNullOrEmpty(_url) && !_url.StartsWith("ui://"))
+				{
+					LoadExternal();
+				}
+			}
+		}
+
+		public override string icon
+		{
+			get { return url; }
+			set { url = value; }
+		}
+
+		protected virtual void LoadExternal()
+		{
+			Texture2D tex = Resources.Load(url, typeof(Texture2D)) as Texture2D;
+			if (tex != null)
+			{
+				onExternalLoadSuccess(new NTexture(tex));
+			}
+			else
+			{
+				onExternalLoadFailed();
+			}
+		}
+
+		protected virtual void FreeExternal(NTexture texture)
+		{
+		}
+
+		protected void onExternalLoadSuccess(NTexture texture)
+		{
+			_externalTexture = texture;
+		}
+
+		protected void onExternalLoadFailed()
+		{
+			_externalTexture = null;
+		}
+
+		void ClearContent()
+		{
+			if (_externalTexture != null)
+			{
+				NTexture old = _externalTexture;
+				_externalTexture = null;
+				FreeExternal(old);
+			}
+		}
+
+		public override void Dispose()
+		{
+			if (!isDisposed)
+			{
+				ClearContent();
+			}
+			base.Dispose();
+		}
+	}
 }

@@ -1,20 +1,20 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a progress bar (value out of max).
 namespace FairyGUI
 {
-    public class GProgressBar : FairyGUI.GComponent
-    {
-    }
+	public class GProgressBar : GComponent
+	{
+		public double max { get; set; } = 100;
+
+		public double value { get; set; }
+
+		internal override void ConstructExtension(System.Xml.Linq.XElement element)
+		{
+			System.Xml.Linq.XElement ext = element.Element("ProgressBar");
+			if (ext != null)
+			{
+				max = UIPackage.ParseDouble(ext, "max", max);
+				value = UIPackage.ParseDouble(ext, "value", value);
+			}
+		}
+	}
 }

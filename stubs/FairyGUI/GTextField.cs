@@ -1,22 +1,23 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a text field (the text is kept, not drawn).
 namespace FairyGUI
 {
-    public class GTextField : FairyGUI.GObject
-    {
-        public AutoSizeType autoSize { get; set; }
-        public TextFormat textFormat { get; set; }
-    }
+	public class GTextField : GObject
+	{
+		string _text = string.Empty;
+		TextFormat _textFormat = new TextFormat();
+
+		public override string text
+		{
+			get { return _text; }
+			set { _text = value ?? string.Empty; }
+		}
+
+		public AutoSizeType autoSize { get; set; } = AutoSizeType.Both;
+
+		public TextFormat textFormat
+		{
+			get { return _textFormat; }
+			set { _textFormat = value.Clone(); }
+		}
+	}
 }

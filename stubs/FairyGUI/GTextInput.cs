@@ -1,22 +1,15 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a text input; nothing types into it here.
 namespace FairyGUI
 {
-    public class GTextInput : FairyGUI.GTextField
-    {
-        public InputTextField inputTextField { get; set; }
-        public int caretPosition { get; set; }
-    }
+	public class GTextInput : GTextField
+	{
+		public GTextInput()
+		{
+			inputTextField = new InputTextField();
+		}
+
+		public InputTextField inputTextField { get; private set; }
+
+		public int caretPosition { get; set; }
+	}
 }

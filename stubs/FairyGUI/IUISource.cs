@@ -1,23 +1,12 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a source of packages that a window loads before OnInit.
 namespace FairyGUI
 {
-    public interface IUISource
-    {
-        string fileName { get; set; }
-        bool loaded { get; }
-        void Load(UILoadCallback callback);
-    }
+	public interface IUISource
+	{
+		string fileName { get; set; }
+
+		bool loaded { get; }
+
+		void Load(UILoadCallback callback);
+	}
 }

@@ -1,21 +1,13 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: the editing part of a text input.
 namespace FairyGUI
 {
-    public class InputTextField
-    {
-        public EventListener onSubmit { get; set; }
-    }
+	public class InputTextField
+	{
+		public InputTextField()
+		{
+			onSubmit = new EventListener(this, "onSubmit");
+		}
+
+		public EventListener onSubmit { get; private set; }
+	}
 }

@@ -1,22 +1,15 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: a display object's graphics; nothing is drawn, so no mesh and a blank texture.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class NGraphics
-    {
-        public MeshRenderer meshRenderer { get; set; }
-        public NTexture texture { get; set; }
-    }
+	public class NGraphics
+	{
+		public MeshRenderer meshRenderer
+		{
+			get { return null; }
+		}
+
+		public NTexture texture { get; set; }
+	}
 }

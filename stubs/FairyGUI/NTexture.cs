@@ -1,22 +1,15 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: a texture wrapper.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class NTexture
-    {
-        public NTexture(Texture texture) { }
-        public Texture nativeTexture { get; set; }
-    }
+	public class NTexture
+	{
+		public NTexture(Texture texture)
+		{
+			nativeTexture = texture;
+		}
+
+		public Texture nativeTexture { get; private set; }
+	}
 }

@@ -1,21 +1,13 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for FairyGUI: a text field's format.
 namespace FairyGUI
 {
-    public class TextFormat
-    {
-        public int size;
-    }
+	public class TextFormat
+	{
+		public int size = 12;
+
+		internal TextFormat Clone()
+		{
+			return (TextFormat)MemberwiseClone();
+		}
+	}
 }

@@ -1,21 +1,14 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI.Utils: ToolSet.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI.Utils
 {
-    public static class ToolSet
-    {
-        public static void SetParent(Transform t, Transform parent) { throw new NotImplementedException(); }
-    }
+	public static class ToolSet
+	{
+		// Reparents an engine transform. Display objects have no engine transform in this
+		// stand-in (DisplayObject.cachedTransform is null), so there is nothing to move.
+		public static void SetParent(Transform t, Transform parent)
+		{
+		}
+	}
 }

@@ -1,24 +1,13 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: global UI settings (kept; nothing is drawn or scrolled here).
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class UIConfig : UnityEngine.MonoBehaviour
-    {
-        public static string defaultFont;
-        public static Color modalLayerColor;
-        public static int touchDragSensitivity;
-        public static int touchScrollSensitivity;
-    }
+	public class UIConfig : MonoBehaviour
+	{
+		public static string defaultFont;
+		public static Color modalLayerColor;
+		public static int touchDragSensitivity;
+		public static int touchScrollSensitivity;
+	}
 }

@@ -1,22 +1,53 @@
-// Stand-in for FairyGUI: only the members this game calls.
+// Stand-in for FairyGUI: which class to build for a package item or a loader.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class UIObjectFactory
-    {
-        public static void SetPackageItemExtension(string url, Type type) { throw new NotImplementedException(); }
-        public static void SetLoaderExtension(Type type) { throw new NotImplementedException(); }
-    }
+	public class UIObjectFactory
+	{
+		static readonly Dictionary<string, Type> _extensions = new Dictionary<string, Type>();
+		static Type _loaderType;
+
+		public static void SetPackageItemExtension(string url, Type type)
+		{
+			_extensions[url] = type;
+		}
+
+		public static void SetLoaderExtension(Type type)
+		{
+			_loaderType = type;
+		}
+
+		// The class registered for the item's URL, else the base class of its extention.
+		internal static GComponent NewObject(PackageItem item)
+		{
+			Type type;
+			if (_extensions.TryGetValue(item.url, out type))
+			{
+				return (GComponent)Activator.CreateInstance(type);
+			}
+			switch (item.extention)
+			{
+				case null:
+				case "":
+					return new GComponent();
+				case "Button":
+					return new GButton();
+				case "Label":
+					return new GLabel();
+				case "ComboBox":
+					return new GComboBox();
+				case "ProgressBar":
+					return new GProgressBar();
+				default:
+					throw new InvalidOperationException("FairyGUI: unknown extention '" + item.extention + "' of " + item.name);
+			}
+		}
+
+		internal static GLoader NewLoader()
+		{
+			return _loaderType == null ? new GLoader() : (GLoader)Activator.CreateInstance(_loaderType);
+		}
+	}
 }

@@ -1,23 +1,36 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for FairyGUI: a panel component that puts a package component on GRoot.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace FairyGUI
 {
-    public class UIPanel : UnityEngine.MonoBehaviour
-    {
-        public string packageName;
-        public string componentName;
-        public void CreateUI() { throw new NotImplementedException(); }
-    }
+	public class UIPanel : MonoBehaviour
+	{
+		public string packageName;
+		public string componentName;
+
+		public GComponent ui { get; private set; }
+
+		public void CreateUI()
+		{
+			if (ui != null)
+			{
+				ui.Dispose();
+				ui = null;
+			}
+			ui = UIPackage.CreateObject(packageName, componentName) as GComponent;
+			if (ui != null)
+			{
+				GRoot.inst.AddChild(ui);
+			}
+		}
+
+		void OnDestroy()
+		{
+			if (ui != null)
+			{
+				ui.Dispose();
+				ui = null;
+			}
+		}
+	}
 }

@@ -1,20 +1,26 @@
-// Stand-in for FairyGUI: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
+// Stand-in for FairyGUI.Utils: the view element passed to ConstructFromXML.
+using System.Xml.Linq;
 
 namespace FairyGUI.Utils
 {
-    public class XML
-    {
-    }
+	public class XML
+	{
+		readonly XElement _element;
+
+		internal XML(XElement element)
+		{
+			_element = element;
+		}
+
+		public string name
+		{
+			get { return _element.Name.LocalName; }
+		}
+
+		public string GetAttribute(string attrName)
+		{
+			XAttribute a = _element.Attribute(attrName);
+			return a == null ? null : a.Value;
+		}
+	}
 }
