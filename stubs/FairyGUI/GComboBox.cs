@@ -110,11 +110,11 @@ namespace FairyGUI
 			if (_list == null)
 			{
 				_dropdown = new GComponent();
+				_dropdown.name = "dropdown";
 				_list = new GList();
 				_list.name = "list";
 				_dropdown.AddChild(_list);
 			}
-			_dropdown.name = "dropdown";
 			_list.itemClicked = ClickItem;
 		}
 

@@ -99,6 +99,7 @@ namespace FairyGUI
 
 		internal override void OnChildRemoved(GObject child)
 		{
+			_popups.Remove(child);
 			if (child is Window)
 			{
 				AdjustModalLayer();
