@@ -1,21 +1,16 @@
-// Stand-in for the Unity engine: only the members this game calls.
+// Stand-in for the Unity engine: AndroidJavaClass (see AndroidJavaObject for the classes known).
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace UnityEngine
 {
-    public class AndroidJavaClass : UnityEngine.AndroidJavaObject
-    {
-        public AndroidJavaClass(string className) { }
-    }
+	public class AndroidJavaClass : UnityEngine.AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) : base(className, null)
+		{
+			if (!IsKnown(className))
+			{
+				throw new InvalidOperationException("java.lang.ClassNotFoundException: " + className);
+			}
+		}
+	}
 }

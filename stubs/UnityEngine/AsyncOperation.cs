@@ -1,21 +1,9 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: AsyncOperation, work the player finishes on a later frame.
 namespace UnityEngine
 {
-    public class AsyncOperation
-    {
-        public bool isDone { get; set; }
-    }
+	/// <summary>Done when the player has finished the work; a coroutine that yields it waits until then.</summary>
+	public class AsyncOperation
+	{
+		public bool isDone { get; internal set; }
+	}
 }

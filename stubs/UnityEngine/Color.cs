@@ -1,21 +1,43 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: Color (RGBA, 0..1).
 namespace UnityEngine
 {
-    public struct Color
-    {
-        public Color(float r, float g, float b, float a) { }
-    }
+	public struct Color
+	{
+		public float r;
+		public float g;
+		public float b;
+		public float a;
+
+		public Color(float r, float g, float b, float a)
+		{
+			this.r = r;
+			this.g = g;
+			this.b = b;
+			this.a = a;
+		}
+
+		public Color(float r, float g, float b) : this(r, g, b, 1f)
+		{
+		}
+
+		public static Color white
+		{
+			get { return new Color(1f, 1f, 1f, 1f); }
+		}
+
+		public static Color black
+		{
+			get { return new Color(0f, 0f, 0f, 1f); }
+		}
+
+		public static Color clear
+		{
+			get { return new Color(0f, 0f, 0f, 0f); }
+		}
+
+		public override string ToString()
+		{
+			return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+		}
+	}
 }

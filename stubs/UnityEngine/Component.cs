@@ -1,22 +1,37 @@
-// Stand-in for the Unity engine: only the members this game calls.
+// Stand-in for the Unity engine: Component, anything attached to a GameObject.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace UnityEngine
 {
-    public class Component : UnityEngine.Object
-    {
-        public GameObject gameObject { get; set; }
-        public T GetComponent<T>() { throw new NotImplementedException(); }
-    }
+	public class Component : UnityEngine.Object
+	{
+		public GameObject gameObject { get; internal set; }
+
+		public Transform transform
+		{
+			get { return gameObject.transform; }
+		}
+
+		public override string name
+		{
+			get { return gameObject != null ? gameObject.name : base.name; }
+			set
+			{
+				if (gameObject != null)
+				{
+					gameObject.name = value;
+				}
+			}
+		}
+
+		public T GetComponent<T>()
+		{
+			return gameObject.GetComponent<T>();
+		}
+
+		public Component GetComponent(Type type)
+		{
+			return gameObject.GetComponent(type);
+		}
+	}
 }

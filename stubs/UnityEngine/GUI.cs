@@ -1,21 +1,12 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: GUI (immediate-mode), which draws nothing here.
 namespace UnityEngine
 {
-    public class GUI
-    {
-        public static void Label(Rect position, string text, GUIStyle style) { throw new NotImplementedException(); }
-    }
+	public class GUI
+	{
+		/// <summary>Nothing is drawn: the label's text goes to the log.</summary>
+		public static void Label(Rect position, string text, GUIStyle style)
+		{
+			Debug.Log(text);
+		}
+	}
 }

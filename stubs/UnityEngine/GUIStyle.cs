@@ -1,24 +1,15 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: GUIStyle.
 namespace UnityEngine
 {
-    public sealed class GUIStyle
-    {
-        public GUIStyle() { }
-        public TextAnchor alignment { get; set; }
-        public int fontSize { get; set; }
-        public GUIStyleState normal { get; set; }
-    }
+	public sealed class GUIStyle
+	{
+		public GUIStyle()
+		{
+			normal = new GUIStyleState();
+		}
+
+		public TextAnchor alignment { get; set; }
+		public int fontSize { get; set; }
+		public GUIStyleState normal { get; set; }
+	}
 }

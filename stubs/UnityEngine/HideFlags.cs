@@ -1,21 +1,12 @@
-// Stand-in for the Unity engine: only the members this game calls.
+// Stand-in for the Unity engine: HideFlags.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace UnityEngine
 {
-    public enum HideFlags
-    {
-        HideInHierarchy
-    }
+	[Flags]
+	public enum HideFlags
+	{
+		None = 0,
+		HideInHierarchy = 1
+	}
 }

@@ -1,22 +1,14 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: Input, keys pressed through Player.PressKey.
 namespace UnityEngine
 {
-    public static class Input
-    {
-        public static bool multiTouchEnabled { get; set; }
-        public static bool GetKeyDown(KeyCode key) { throw new NotImplementedException(); }
-    }
+	public static class Input
+	{
+		public static bool multiTouchEnabled { get; set; } = true;
+
+		/// <summary>True during the frame after Player.PressKey(key).</summary>
+		public static bool GetKeyDown(KeyCode key)
+		{
+			return Player.KeyDown(key);
+		}
+	}
 }

@@ -1,21 +1,9 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: KeyCode.
 namespace UnityEngine
 {
-    public enum KeyCode
-    {
-        Escape
-    }
+	public enum KeyCode
+	{
+		None = 0,
+		Escape = 27
+	}
 }

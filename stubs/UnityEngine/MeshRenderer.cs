@@ -1,21 +1,8 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: MeshRenderer (nothing is rendered).
 namespace UnityEngine
 {
-    public class MeshRenderer : UnityEngine.Component
-    {
-        public string sortingLayerName { get; set; }
-    }
+	public class MeshRenderer : UnityEngine.Component
+	{
+		public string sortingLayerName { get; set; }
+	}
 }

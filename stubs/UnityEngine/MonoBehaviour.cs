@@ -1,24 +1,143 @@
-// Stand-in for the Unity engine: only the members this game calls.
+// Stand-in for the Unity engine: MonoBehaviour, a script whose messages are found by reflection.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
+using System.Reflection;
 
 namespace UnityEngine
 {
-    public class MonoBehaviour : UnityEngine.Component
-    {
-        public void StartCoroutine(IEnumerator routine) { throw new NotImplementedException(); }
-        public void StartCoroutine(string methodName) { throw new NotImplementedException(); }
-        public void StopCoroutine(string methodName) { throw new NotImplementedException(); }
-        public void StopAllCoroutines() { throw new NotImplementedException(); }
-    }
+	/// <summary>
+	/// Unity calls a script's message methods (Awake, Start, Update, LateUpdate, OnDestroy, OnGUI,
+	/// OnApplicationPause/Focus/Quit, SendMessage targets) by name, public or private; so does the
+	/// player here (see Player).
+	/// </summary>
+	public class MonoBehaviour : UnityEngine.Component
+	{
+		internal bool awakened;
+		internal bool started;
+		internal bool pendingDestroy;
+		internal readonly List<Coroutine> routines = new List<Coroutine>();
+
+		/// <summary>Not destroyed (nor about to be), on an active object in a loaded scene.</summary>
+		internal bool Runs
+		{
+			get
+			{
+				return !destroyed && !pendingDestroy && gameObject.scene != null
+					&& !gameObject.PendingDestroy && gameObject.activeInHierarchy;
+			}
+		}
+
+		/// <summary>Runs the routine up to its first yield now, then once a frame after Update.</summary>
+		public Coroutine StartCoroutine(IEnumerator routine)
+		{
+			return Coroutine.Start(this, routine, null);
+		}
+
+		public Coroutine StartCoroutine(string methodName)
+		{
+			MethodInfo method = Messages.Find(GetType(), methodName);
+			if (method == null || method.GetParameters().Length != 0 || !typeof(IEnumerator).IsAssignableFrom(method.ReturnType))
+			{
+				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+				return null;
+			}
+			return Coroutine.Start(this, (IEnumerator)method.Invoke(this, null), methodName);
+		}
+
+		/// <summary>Stops the coroutines of this behaviour that were started by that method name.</summary>
+		public void StopCoroutine(string methodName)
+		{
+			foreach (Coroutine routine in routines.ToArray())
+			{
+				if (routine.methodName == methodName)
+				{
+					routine.Stop();
+				}
+			}
+		}
+
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine routine in routines.ToArray())
+			{
+				routine.Stop();
+			}
+		}
+
+		/// <summary>
+		/// Calls the message if this script has it; an exception is logged, as Unity does, and does not
+		/// stop the caller. A Start that returns an IEnumerator runs as a coroutine.
+		/// </summary>
+		internal void Invoke(string message, object argument = null)
+		{
+			MethodInfo method = Messages.Find(GetType(), message);
+			if (method == null)
+			{
+				return;
+			}
+			object[] args = method.GetParameters().Length == 0 ? null : new object[] { argument };
+			try
+			{
+				object result = method.Invoke(this, args);
+				if (message == "Start" && result is IEnumerator routine)
+				{
+					StartCoroutine(routine);
+				}
+			}
+			catch (TargetInvocationException e)
+			{
+				Player.LogException(e.InnerException);
+			}
+			catch (ArgumentException e)
+			{
+				Debug.LogError("Failed to call function " + message + " of class " + GetType().Name + ": " + e.Message);
+			}
+		}
+
+		/// <summary>OnDestroy (if Awake ran), coroutines stopped, the component removed from its object.</summary>
+		internal void DestroyNow()
+		{
+			if (destroyed)
+			{
+				return;
+			}
+			StopAllCoroutines();
+			if (awakened)
+			{
+				Invoke("OnDestroy");
+			}
+			destroyed = true;
+			gameObject.components.Remove(this);
+			Player.behaviours.Remove(this);
+		}
+	}
+
+	/// <summary>Finds message methods by name (instance, public or not, declared on the type or a base).</summary>
+	internal static class Messages
+	{
+		private static readonly Dictionary<(Type, string), MethodInfo> cache = new Dictionary<(Type, string), MethodInfo>();
+
+		internal static MethodInfo Find(Type type, string name)
+		{
+			if (cache.TryGetValue((type, name), out MethodInfo found))
+			{
+				return found;
+			}
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
+			{
+				foreach (MethodInfo method in t.GetMethods(flags))
+				{
+					if (method.Name == name && method.GetParameters().Length <= 1 && !method.IsGenericMethodDefinition)
+					{
+						found = method;
+						break;
+					}
+				}
+			}
+			cache[(type, name)] = found;
+			return found;
+		}
+	}
 }

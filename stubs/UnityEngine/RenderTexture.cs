@@ -1,23 +1,15 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: RenderTexture, a render target of a size (blank).
 namespace UnityEngine
 {
-    public class RenderTexture : UnityEngine.Texture
-    {
-        public static RenderTexture active { get; set; }
-        public int width { get; set; }
-        public int height { get; set; }
-    }
+	public class RenderTexture : UnityEngine.Texture
+	{
+		public RenderTexture(int width, int height, int depth)
+		{
+			this.width = width;
+			this.height = height;
+		}
+
+		/// <summary>The target that ReadPixels would read from.</summary>
+		public static RenderTexture active { get; set; }
+	}
 }

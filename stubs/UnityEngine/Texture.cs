@@ -1,20 +1,9 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: Texture (no pixels: nothing is rendered).
 namespace UnityEngine
 {
-    public class Texture : UnityEngine.Object
-    {
-    }
+	public class Texture : UnityEngine.Object
+	{
+		public int width { get; set; }
+		public int height { get; set; }
+	}
 }

@@ -1,33 +1,139 @@
-// Stand-in for the Unity engine: only the members this game calls.
+// Stand-in for the Unity engine: Vector2.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace UnityEngine
 {
-    public struct Vector2
-    {
-        public float x;
-        public float y;
-        public Vector2(float x, float y) { }
-        public static Vector2 zero { get; set; }
-        public static Vector2 one { get; set; }
-        public static Vector2 up { get; set; }
-        public static float Angle(Vector2 from, Vector2 to) { throw new NotImplementedException(); }
-        public static float Distance(Vector2 a, Vector2 b) { throw new NotImplementedException(); }
-        public static Vector2 operator +(Vector2 a, Vector2 b) { throw new NotImplementedException(); }
-        public static Vector2 operator -(Vector2 a, Vector2 b) { throw new NotImplementedException(); }
-        public static Vector2 operator *(Vector2 a, float d) { throw new NotImplementedException(); }
-        public static implicit operator Vector3(Vector2 v) { throw new NotImplementedException(); }
-        public static implicit operator Vector2(Vector3 v) { throw new NotImplementedException(); }
-    }
+	public struct Vector2
+	{
+		public float x;
+		public float y;
+
+		public Vector2(float x, float y)
+		{
+			this.x = x;
+			this.y = y;
+		}
+
+		public static Vector2 zero
+		{
+			get { return new Vector2(0f, 0f); }
+		}
+
+		public static Vector2 one
+		{
+			get { return new Vector2(1f, 1f); }
+		}
+
+		public static Vector2 up
+		{
+			get { return new Vector2(0f, 1f); }
+		}
+
+		public float sqrMagnitude
+		{
+			get { return x * x + y * y; }
+		}
+
+		public float magnitude
+		{
+			get { return (float)Math.Sqrt(sqrMagnitude); }
+		}
+
+		public Vector2 normalized
+		{
+			get
+			{
+				float m = magnitude;
+				return m > 1e-5f ? this / m : zero;
+			}
+		}
+
+		/// <summary>The unsigned angle in degrees between the two directions.</summary>
+		public static float Angle(Vector2 from, Vector2 to)
+		{
+			double denominator = Math.Sqrt((double)from.sqrMagnitude * to.sqrMagnitude);
+			if (denominator < 1e-15)
+			{
+				return 0f;
+			}
+			double cos = Math.Clamp((from.x * to.x + from.y * to.y) / denominator, -1.0, 1.0);
+			return (float)(Math.Acos(cos) * 180.0 / Math.PI);
+		}
+
+		public static float Distance(Vector2 a, Vector2 b)
+		{
+			return (a - b).magnitude;
+		}
+
+		public static Vector2 Lerp(Vector2 a, Vector2 b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			return new Vector2(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t);
+		}
+
+		public static Vector2 operator +(Vector2 a, Vector2 b)
+		{
+			return new Vector2(a.x + b.x, a.y + b.y);
+		}
+
+		public static Vector2 operator -(Vector2 a, Vector2 b)
+		{
+			return new Vector2(a.x - b.x, a.y - b.y);
+		}
+
+		public static Vector2 operator -(Vector2 a)
+		{
+			return new Vector2(-a.x, -a.y);
+		}
+
+		public static Vector2 operator *(Vector2 a, float d)
+		{
+			return new Vector2(a.x * d, a.y * d);
+		}
+
+		public static Vector2 operator *(float d, Vector2 a)
+		{
+			return new Vector2(a.x * d, a.y * d);
+		}
+
+		public static Vector2 operator /(Vector2 a, float d)
+		{
+			return new Vector2(a.x / d, a.y / d);
+		}
+
+		public static bool operator ==(Vector2 a, Vector2 b)
+		{
+			return (a - b).sqrMagnitude < 1e-10f;
+		}
+
+		public static bool operator !=(Vector2 a, Vector2 b)
+		{
+			return !(a == b);
+		}
+
+		public static implicit operator Vector3(Vector2 v)
+		{
+			return new Vector3(v.x, v.y, 0f);
+		}
+
+		public static implicit operator Vector2(Vector3 v)
+		{
+			return new Vector2(v.x, v.y);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Vector2 v && x.Equals(v.x) && y.Equals(v.y);
+		}
+
+		public override int GetHashCode()
+		{
+			return HashCode.Combine(x, y);
+		}
+
+		public override string ToString()
+		{
+			return string.Format("({0:F1}, {1:F1})", x, y);
+		}
+	}
 }

@@ -1,21 +1,13 @@
-// Stand-in for the Unity engine: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Unity engine: WaitForSeconds, a coroutine's wait in game time.
 namespace UnityEngine
 {
-    public sealed class WaitForSeconds
-    {
-        public WaitForSeconds(float seconds) { }
-    }
+	public sealed class WaitForSeconds
+	{
+		internal readonly float seconds;
+
+		public WaitForSeconds(float seconds)
+		{
+			this.seconds = seconds;
+		}
+	}
 }
