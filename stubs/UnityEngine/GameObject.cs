@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: GameObject, a named holder of components in a scene.
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -158,11 +157,7 @@ namespace UnityEngine
 			bool received = false;
 			foreach (MonoBehaviour behaviour in Behaviours(false))
 			{
-				if (Messages.Find(behaviour.GetType(), methodName) != null)
-				{
-					received = true;
-					behaviour.Invoke(methodName, value);
-				}
+				received |= behaviour.Invoke(methodName, value);
 			}
 			if (!received)
 			{

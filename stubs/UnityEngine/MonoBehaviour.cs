@@ -36,8 +36,8 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName)
 		{
-			MethodInfo method = Messages.Find(GetType(), methodName);
-			if (method == null || method.GetParameters().Length != 0 || !typeof(IEnumerator).IsAssignableFrom(method.ReturnType))
+			MethodInfo method = Messages.Find(GetType(), methodName, 0);
+			if (method == null || !typeof(IEnumerator).IsAssignableFrom(method.ReturnType))
 			{
 				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
@@ -66,17 +66,35 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Calls the message if this script has it; an exception is logged, as Unity does, and does not
-		/// stop the caller. A Start that returns an IEnumerator runs as a coroutine.
+		/// Calls the message if this script has it (one that takes no parameter), as Unity does: an
+		/// exception is logged and does not stop the caller. A Start that returns an IEnumerator
+		/// runs as a coroutine.
 		/// </summary>
-		internal void Invoke(string message, object argument = null)
+		internal void Invoke(string message)
 		{
-			MethodInfo method = Messages.Find(GetType(), message);
+			Call(Messages.Find(GetType(), message, 0), message, null);
+		}
+
+		/// <summary>The message with the argument if it takes one, else without it; false if there is none.</summary>
+		internal bool Invoke(string message, object argument)
+		{
+			MethodInfo method = Messages.Find(GetType(), message, 1);
+			if (method != null)
+			{
+				Call(method, message, new object[] { argument });
+				return true;
+			}
+			method = Messages.Find(GetType(), message, 0);
+			Call(method, message, null);
+			return method != null;
+		}
+
+		private void Call(MethodInfo method, string message, object[] args)
+		{
 			if (method == null)
 			{
 				return;
 			}
-			object[] args = method.GetParameters().Length == 0 ? null : new object[] { argument };
 			try
 			{
 				object result = method.Invoke(this, args);
@@ -113,14 +131,14 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>Finds message methods by name (instance, public or not, declared on the type or a base).</summary>
+	/// <summary>Finds message methods by name and parameter count (instance, public or not, on the type or a base).</summary>
 	internal static class Messages
 	{
-		private static readonly Dictionary<(Type, string), MethodInfo> cache = new Dictionary<(Type, string), MethodInfo>();
+		private static readonly Dictionary<(Type, string, int), MethodInfo> cache = new Dictionary<(Type, string, int), MethodInfo>();
 
-		internal static MethodInfo Find(Type type, string name)
+		internal static MethodInfo Find(Type type, string name, int parameters)
 		{
-			if (cache.TryGetValue((type, name), out MethodInfo found))
+			if (cache.TryGetValue((type, name, parameters), out MethodInfo found))
 			{
 				return found;
 			}
@@ -129,14 +147,14 @@ namespace UnityEngine
 			{
 				foreach (MethodInfo method in t.GetMethods(flags))
 				{
-					if (method.Name == name && method.GetParameters().Length <= 1 && !method.IsGenericMethodDefinition)
+					if (method.Name == name && method.GetParameters().Length == parameters && !method.IsGenericMethodDefinition)
 					{
 						found = method;
 						break;
 					}
 				}
 			}
-			cache[(type, name)] = found;
+			cache[(type, name, parameters)] = found;
 			return found;
 		}
 	}

@@ -191,7 +191,14 @@ namespace UnityEngine
 			{
 				if (behaviour.awakened && behaviour.Runs && (behaviour.started || !startedOnly))
 				{
-					behaviour.Invoke(message, argument);
+					if (argument == null)
+					{
+						behaviour.Invoke(message);
+					}
+					else
+					{
+						behaviour.Invoke(message, argument);
+					}
 				}
 			}
 		}

@@ -62,7 +62,7 @@ namespace UnityEngine
 
 		private static string FindFile(string path)
 		{
-			string full = Path.Combine(AppContext.BaseDirectory, "res", path.Replace('\\', '/'));
+			string full = Path.Combine(AppContext.BaseDirectory, "res", path.Replace('\\', '/').TrimStart('/'));
 			if (File.Exists(full))
 			{
 				return full;
