@@ -1,19 +1,25 @@
-// Stand-in for AppsFlyer: only the members this game calls.
-using System;
-using System.Collections;
+// Stand-in for the AppsFlyer SDK: events and the customer user id, written to the log.
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 public class AppsFlyer
 {
-    public static void trackRichEvent(string eventName, Dictionary<string, string> eventValues) { throw new NotImplementedException(); }
-    public static void setCustomerUserID(string id) { throw new NotImplementedException(); }
+	/// <summary>Writes "AppsFlyer: event name {a=1, b=x}".</summary>
+	public static void trackRichEvent(string eventName, Dictionary<string, string> eventValues)
+	{
+		List<string> parts = new List<string>();
+		if (eventValues != null)
+		{
+			foreach (KeyValuePair<string, string> pair in eventValues)
+			{
+				parts.Add(pair.Key + "=" + pair.Value);
+			}
+		}
+		Debug.Log("AppsFlyer: event " + eventName + " {" + string.Join(", ", parts) + "}");
+	}
+
+	public static void setCustomerUserID(string id)
+	{
+		Debug.Log("AppsFlyer: customer user id " + id);
+	}
 }

@@ -1,21 +1,16 @@
-// Stand-in for ClockStone Audio Toolkit: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the ClockStone Audio Toolkit: a playable sound, known by its audio id.
 namespace ClockStone
 {
-    public class AudioItem
-    {
-        public AudioSubItem[] subItems;
-    }
+	public class AudioItem
+	{
+		public AudioItem(string name, AudioSubItem[] subItems)
+		{
+			Name = name;
+			this.subItems = subItems;
+		}
+
+		public string Name { get; private set; }
+
+		public AudioSubItem[] subItems;
+	}
 }

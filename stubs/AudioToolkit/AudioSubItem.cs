@@ -1,21 +1,11 @@
-// Stand-in for ClockStone Audio Toolkit: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for the ClockStone Audio Toolkit: one clip variant of an audio item.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace ClockStone
 {
-    public class AudioSubItem
-    {
-        public AudioClip Clip;
-    }
+	public class AudioSubItem
+	{
+		/// <summary>A blank clip: art and sound are not shipped, only the clip length counts.</summary>
+		public AudioClip Clip;
+	}
 }

@@ -1,21 +1,46 @@
-// Stand-in for ClockStone Audio Toolkit: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for the ClockStone Audio Toolkit: a MonoBehaviour of which one instance is the singleton.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace ClockStone
 {
-    public abstract class SingletonMonoBehaviour<T> : UnityEngine.MonoBehaviour
-    {
-        public static T DoesInstanceExist() { throw new NotImplementedException(); }
-    }
+	/// <summary>The first instance to wake up is the singleton, until it is destroyed.</summary>
+	public abstract class SingletonMonoBehaviour<T> : MonoBehaviour where T : SingletonMonoBehaviour<T>
+	{
+		private static T _instance;
+
+		/// <summary>The singleton; logs an error and gives null when there is none.</summary>
+		public static T Instance
+		{
+			get
+			{
+				if (_instance == null)
+				{
+					Debug.LogError("No instance of " + typeof(T).Name + " exists.");
+				}
+				return _instance;
+			}
+		}
+
+		/// <summary>The singleton, or null when there is none.</summary>
+		public static T DoesInstanceExist()
+		{
+			return _instance;
+		}
+
+		protected virtual void Awake()
+		{
+			if (_instance == null)
+			{
+				_instance = (T)this;
+			}
+		}
+
+		protected virtual void OnDestroy()
+		{
+			if (_instance == this)
+			{
+				_instance = null;
+			}
+		}
+	}
 }

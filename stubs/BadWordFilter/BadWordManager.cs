@@ -1,21 +1,49 @@
-// Stand-in for the Crosstales bad-word filter: only the members this game calls.
+// Stand-in for the Crosstales Bad Word Filter: checks text against a list of bad words.
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
+using System.IO;
+using System.Text.Json;
 
 namespace Crosstales.BWF.Manager
 {
-    public class BadWordManager
-    {
-        public static bool Contains(string text) { throw new NotImplementedException(); }
-    }
+	/// <summary>
+	/// The words come from res/badwords.json beside the program (a JSON array of strings), read on
+	/// first use; without that file the list is empty.
+	/// </summary>
+	public class BadWordManager
+	{
+		private static List<string> _words;
+
+		/// <summary>Whether the text holds any listed word, ignoring case.</summary>
+		public static bool Contains(string text)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				return false;
+			}
+			foreach (string word in Words)
+			{
+				if (word.Length > 0 && text.IndexOf(word, StringComparison.OrdinalIgnoreCase) >= 0)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		private static List<string> Words
+		{
+			get
+			{
+				if (_words == null)
+				{
+					string path = Path.Combine(AppContext.BaseDirectory, "res", "badwords.json");
+					_words = File.Exists(path)
+						? JsonSerializer.Deserialize<List<string>>(File.ReadAllText(path)) ?? new List<string>()
+						: new List<string>();
+				}
+				return _words;
+			}
+		}
+	}
 }

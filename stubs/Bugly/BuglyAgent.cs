@@ -1,22 +1,31 @@
-// Stand-in for Bugly: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for the Bugly crash reporter: its setup calls and log lines, written to the log.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 public sealed class BuglyAgent
 {
-    public static void ConfigDebugMode(bool enable) { throw new NotImplementedException(); }
-    public static void ConfigDefault(string channel, string version, string user, long delay) { throw new NotImplementedException(); }
-    public static void InitWithAppId(string appId) { throw new NotImplementedException(); }
-    public static void EnableExceptionHandler() { throw new NotImplementedException(); }
-    public static void PrintLog(LogSeverity level, string format, params object[] args) { throw new NotImplementedException(); }
+	public static void ConfigDebugMode(bool enable)
+	{
+		Debug.Log("Bugly: debug mode " + (enable ? "on" : "off"));
+	}
+
+	public static void ConfigDefault(string channel, string version, string user, long delay)
+	{
+		Debug.Log("Bugly: channel " + channel + ", version " + version + ", user " + (user ?? "(none)") + ", delay " + delay);
+	}
+
+	public static void InitWithAppId(string appId)
+	{
+		Debug.Log("Bugly: init with app id " + appId);
+	}
+
+	public static void EnableExceptionHandler()
+	{
+		Debug.Log("Bugly: exception handler on");
+	}
+
+	public static void PrintLog(LogSeverity level, string format, params object[] args)
+	{
+		string message = args == null || args.Length == 0 ? format : string.Format(format, args);
+		Debug.Log("Bugly: [" + level + "] " + message);
+	}
 }

@@ -1,18 +1,7 @@
-// Stand-in for Bugly: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Bugly crash reporter: the level of a log line sent to it.
 public enum LogSeverity
 {
-    LogWarning
+	Log,
+	LogWarning,
+	LogError
 }

@@ -1,18 +1,5 @@
-// Stand-in for DOTween: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for DOTween (DG.Tweening): the callback type of tweens and sequences.
 namespace DG.Tweening
 {
-    public delegate void TweenCallback();
+	public delegate void TweenCallback();
 }

@@ -1,21 +1,9 @@
-// Stand-in for Firebase: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for Firebase: the result of the dependency check.
 namespace Firebase
 {
-    public enum DependencyStatus
-    {
-        Available
-    }
+	public enum DependencyStatus
+	{
+		Available,
+		UnavailableOther
+	}
 }

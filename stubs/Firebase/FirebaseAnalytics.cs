@@ -1,30 +1,38 @@
-// Stand-in for Firebase: only the members this game calls.
-using System;
-using System.Collections;
+// Stand-in for Firebase Analytics: events, screens and the user id, written to the log.
 using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace Firebase.Analytics
 {
-    public static class FirebaseAnalytics
-    {
-        public static string EventLevelUp { get; set; }
-        public static string EventShare { get; set; }
-        public static string ParameterLevel { get; set; }
-        public static string ParameterCurrency { get; set; }
-        public static string ParameterContentType { get; set; }
-        public static string ParameterItemId { get; set; }
-        public static string ParameterValue { get; set; }
-        public static void LogEvent(string name, params Parameter[] parameters) { throw new NotImplementedException(); }
-        public static void SetCurrentScreen(string screenName, string screenClass) { throw new NotImplementedException(); }
-        public static void SetUserId(string userId) { throw new NotImplementedException(); }
-    }
+	public static class FirebaseAnalytics
+	{
+		public const string EventLevelUp = "level_up";
+		public const string EventShare = "share";
+		public const string ParameterLevel = "level";
+		public const string ParameterCurrency = "currency";
+		public const string ParameterContentType = "content_type";
+		public const string ParameterItemId = "item_id";
+		public const string ParameterValue = "value";
+
+		/// <summary>Writes "Firebase: event name {a=1, b=x}".</summary>
+		public static void LogEvent(string name, params Parameter[] parameters)
+		{
+			List<string> parts = new List<string>();
+			foreach (Parameter parameter in parameters)
+			{
+				parts.Add(parameter.ToString());
+			}
+			Debug.Log("Firebase: event " + name + " {" + string.Join(", ", parts) + "}");
+		}
+
+		public static void SetCurrentScreen(string screenName, string screenClass)
+		{
+			Debug.Log("Firebase: screen " + screenName + " (" + screenClass + ")");
+		}
+
+		public static void SetUserId(string userId)
+		{
+			Debug.Log("Firebase: user id " + userId);
+		}
+	}
 }

@@ -1,22 +1,18 @@
-// Stand-in for Firebase: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
+// Stand-in for Firebase: the app object and its dependency check.
 using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 namespace Firebase
 {
-    public sealed class FirebaseApp
-    {
-        public static LogLevel LogLevel { get; set; }
-        public static Task<DependencyStatus> CheckAndFixDependenciesAsync() { throw new NotImplementedException(); }
-    }
+	public sealed class FirebaseApp
+	{
+		/// <summary>Set from the check's continuation (another thread), so it does not log.</summary>
+		public static LogLevel LogLevel { get; set; }
+
+		/// <summary>Nothing is missing on this machine: the check completes with Available.</summary>
+		public static Task<DependencyStatus> CheckAndFixDependenciesAsync()
+		{
+			UnityEngine.Debug.Log("Firebase: check dependencies");
+			return Task.FromResult(DependencyStatus.Available);
+		}
+	}
 }

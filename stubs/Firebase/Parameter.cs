@@ -1,23 +1,37 @@
-// Stand-in for Firebase: only the members this game calls.
+// Stand-in for Firebase Analytics: one named parameter of an event.
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
+using System.Globalization;
 
 namespace Firebase.Analytics
 {
-    public class Parameter
-    {
-        public Parameter(string parameterName, string parameterValue) { }
-        public Parameter(string parameterName, long parameterValue) { }
-        public Parameter(string parameterName, double parameterValue) { }
-    }
+	public class Parameter
+	{
+		public Parameter(string parameterName, string parameterValue)
+		{
+			Name = parameterName;
+			Value = parameterValue;
+		}
+
+		public Parameter(string parameterName, long parameterValue)
+		{
+			Name = parameterName;
+			Value = parameterValue;
+		}
+
+		public Parameter(string parameterName, double parameterValue)
+		{
+			Name = parameterName;
+			Value = parameterValue;
+		}
+
+		public string Name { get; private set; }
+
+		/// <summary>A string, long or double.</summary>
+		public object Value { get; private set; }
+
+		public override string ToString()
+		{
+			return Name + "=" + Convert.ToString(Value, CultureInfo.InvariantCulture);
+		}
+	}
 }

@@ -1,21 +1,11 @@
-// Stand-in for Unity IAP: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for Unity IAP (UnityEngine.Purchasing): a yes/no/unknown answer about a product.
 namespace UnityEngine.Purchasing
 {
-    public enum Result
-    {
-        True
-    }
+	/// <summary>False comes first so that an unset value means "no".</summary>
+	public enum Result
+	{
+		False,
+		True,
+		Unsupported
+	}
 }

@@ -1,22 +1,18 @@
-// Stand-in for Spine runtime: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for the Spine runtime: a bone of a skeleton, with its current position.
 namespace Spine
 {
-    public class Bone
-    {
-        public float WorldX { get; set; }
-        public float WorldY { get; set; }
-    }
+	public class Bone
+	{
+		internal Bone(string name)
+		{
+			Name = name;
+		}
+
+		public string Name { get; private set; }
+
+		/// <summary>Current position in skeleton space (the skeleton's GameObject places it).</summary>
+		public float WorldX { get; internal set; }
+
+		public float WorldY { get; internal set; }
+	}
 }

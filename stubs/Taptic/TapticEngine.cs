@@ -1,24 +1,24 @@
-// Stand-in for the Taptic engine plug-in: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for the Taptic Engine plug-in: each haptic is written to the log.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
 public static class TapticEngine
 {
-    public static void TriggerWarning() { throw new NotImplementedException(); }
-    public static void TriggerError() { throw new NotImplementedException(); }
-    public static void TriggerSuccess() { throw new NotImplementedException(); }
-    public static void TriggerLight() { throw new NotImplementedException(); }
-    public static void TriggerMedium() { throw new NotImplementedException(); }
-    public static void TriggerHeavy() { throw new NotImplementedException(); }
-    public static void TriggerSelectionChange() { throw new NotImplementedException(); }
+	public static void TriggerWarning() { Trigger("warning"); }
+
+	public static void TriggerError() { Trigger("error"); }
+
+	public static void TriggerSuccess() { Trigger("success"); }
+
+	public static void TriggerLight() { Trigger("light"); }
+
+	public static void TriggerMedium() { Trigger("medium"); }
+
+	public static void TriggerHeavy() { Trigger("heavy"); }
+
+	public static void TriggerSelectionChange() { Trigger("selection change"); }
+
+	private static void Trigger(string kind)
+	{
+		Debug.Log("Taptic: " + kind);
+	}
 }

@@ -1,18 +1,24 @@
-// Stand-in for TrashMan: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
+// Stand-in for TrashMan (object pooling): the pool component, reached through its static instance.
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
 
-public class TrashMan : UnityEngine.MonoBehaviour
+/// <summary>
+/// The component of the TrashManObject prefab: the object that wakes up last is the pool (the game
+/// clears <see cref="instance"/> when it destroys it).
+/// </summary>
+public class TrashMan : MonoBehaviour
 {
-    public static TrashMan instance;
+	public static TrashMan instance;
+
+	protected void Awake()
+	{
+		instance = this;
+	}
+
+	protected void OnDestroy()
+	{
+		if (instance == this)
+		{
+			instance = null;
+		}
+	}
 }

@@ -1,19 +1,15 @@
-// Stand-in for UniClipboard: only the members this game calls.
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using Object = UnityEngine.Object;
-
+// Stand-in for UniClipboard: a clipboard shared by the whole process.
 public class UniClipboard
 {
-    public static void SetText(string str) { throw new NotImplementedException(); }
-    public static string GetText() { throw new NotImplementedException(); }
+	private static string _text = string.Empty;
+
+	public static void SetText(string str)
+	{
+		_text = str ?? string.Empty;
+	}
+
+	public static string GetText()
+	{
+		return _text;
+	}
 }
