@@ -5,10 +5,14 @@ namespace FairyGUI.Utils
 {
 	public static class ToolSet
 	{
-		// Reparents an engine transform. Display objects have no engine transform in this
-		// stand-in (DisplayObject.cachedTransform is null), so there is nothing to move.
+		// Reparents a transform, keeping its local placement. Display objects have no engine
+		// transform in this stand-in (DisplayObject.cachedTransform is null): nothing to move then.
 		public static void SetParent(Transform t, Transform parent)
 		{
+			if (t != null)
+			{
+				t.SetParent(parent, false);
+			}
 		}
 	}
 }
