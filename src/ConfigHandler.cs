@@ -1,18 +1,52 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
-public class ConfigHandler<T>
+/// <summary>
+/// A process-wide handler of a data file under res/ (_configRelativeURL, JSON). Instance is made
+/// on first use and OnInit runs once; LoadConfig reads the file into _config.
+/// </summary>
+public class ConfigHandler<T> : IConfigHandler where T : new()
 {
-    public static T Instance { get; set; }
+	private static T _instance;
+	private static bool _created;
+
+	public static T Instance
+	{
+		get
+		{
+			if (!_created)
+			{
+				_created = true;
+				_instance = new T();
+				ConfigHandler<T> handler = _instance as ConfigHandler<T>;
+				if (handler != null)
+				{
+					handler.OnInit();
+				}
+			}
+			return _instance;
+		}
+	}
+
+	protected string _configRelativeURL;
+	protected Dictionary<string, object> _config;
+
+	public bool configLoaded { get; protected set; }
+
+	protected virtual void OnInit()
+	{
+	}
+
+	public virtual void LoadConfig()
+	{
+		_config = FileUtils.LoadJson(_configRelativeURL) as Dictionary<string, object>;
+		OnConfigLoaded();
+		configLoaded = true;
+	}
+
+	/// <summary>
+	/// Runs after _config has been read.
+	/// </summary>
+	protected virtual void OnConfigLoaded()
+	{
+	}
 }

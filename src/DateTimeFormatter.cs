@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Cache of date and time formatting, dropped with the other caches when unused assets are unloaded. This build
+/// keeps nothing there (no server connection, no cached values), so Clear has nothing to drop.
+/// </summary>
 public static class DateTimeFormatter
 {
-    public static void Clear() { throw new NotImplementedException(); }
+	public static void Clear()
+	{
+	}
 }

@@ -1,20 +1,37 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
-public class FacebookManager
+/// <summary>
+/// The Facebook account (table "facebook"). Sign-in is not available in this build: a login
+/// attempt fails and raises LoginFailEvent.
+/// </summary>
+public class FacebookManager : DataHandler<FacebookManager>
 {
-    public event Action LoginFailEvent;
-    public void InitOrActivate() { throw new NotImplementedException(); }
-    public void Login() { throw new NotImplementedException(); }
+	public event Action LoginFailEvent;
+
+	private bool _activated;
+
+	protected override void OnInit()
+	{
+		_tableName = "facebook";
+		ReloadUserData();
+	}
+
+	/// <summary>
+	/// Initializes the account SDK the first time, then only marks the app active.
+	/// </summary>
+	public void InitOrActivate()
+	{
+		Debug.Log(_activated ? "Facebook activate app" : "Facebook init");
+		_activated = true;
+	}
+
+	public void Login()
+	{
+		Debug.Log("Facebook login: not signed in");
+		if (LoginFailEvent != null)
+		{
+			LoginFailEvent();
+		}
+	}
 }

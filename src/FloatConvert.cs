@@ -1,18 +1,9 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 public static class FloatConvert
 {
-    public static bool isZero(float value) { throw new NotImplementedException(); }
+	public static bool isZero(float value)
+	{
+		return Math.Abs(value) < 1e-6f;
+	}
 }

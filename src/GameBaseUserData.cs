@@ -1,19 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The logged-in player: the local user id and the restaurant name the player chose.
+/// </summary>
 public class GameBaseUserData
 {
-    public string userId;
-    public string restaurantName;
+	public string userId;
+	public string restaurantName;
 }

@@ -1,18 +1,20 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// A module's saved data, as ModuleManager drives it.
+/// </summary>
 public interface IDataHandler
 {
-    void SaveCacheData();
+	/// <summary>
+	/// Writes the module's in-memory state to its saved table.
+	/// </summary>
+	void SaveCacheData();
+
+	/// <summary>
+	/// Clears the module's saved table.
+	/// </summary>
+	void DropDB();
+
+	/// <summary>
+	/// Reads the module's state back from its saved table.
+	/// </summary>
+	void ReloadData();
 }

@@ -1,18 +1,14 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 public static class IntConvert
 {
-    public static int toCCRandomIndex(int count) { throw new NotImplementedException(); }
+	private static readonly Random _random = new Random();
+
+	/// <summary>
+	/// A random index in 0..count-1 (0 when count is not positive).
+	/// </summary>
+	public static int toCCRandomIndex(int count)
+	{
+		return count > 0 ? _random.Next(count) : 0;
+	}
 }

@@ -1,18 +1,12 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 public static class ListConvert
 {
-    public static T objectValue<T>(this List<T> list, int index) { throw new NotImplementedException(); }
+	/// <summary>
+	/// The item at index, or the type's default when index is outside the list.
+	/// </summary>
+	public static T objectValue<T>(this List<T> list, int index)
+	{
+		return list != null && index >= 0 && index < list.Count ? list[index] : default(T);
+	}
 }

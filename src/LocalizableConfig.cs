@@ -1,19 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// A language the game offers: the key of its name and its code ("en", "zh_CN").
+/// </summary>
 public class LocalizableConfig
 {
-    public string Title;
-    public string FileName;
+	public string Title;
+	public string FileName;
 }

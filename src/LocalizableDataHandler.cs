@@ -1,21 +1,76 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
-public class LocalizableDataHandler
+/// <summary>
+/// The localized strings: the offered languages come from res/config/languages.json, the
+/// strings of the current language (Common.GetCurrentLanguage) from
+/// res/Localizable/Localizable-&lt;code&gt;.json (key -> text).
+/// </summary>
+public class LocalizableDataHandler : ConfigHandler<LocalizableDataHandler>
 {
-    public string LocalizedStringForKey(string key, bool toUpper) { throw new NotImplementedException(); }
-    public object GetLanguageList() { throw new NotImplementedException(); }
-    public void ReloadCurrentLocalizable() { throw new NotImplementedException(); }
-    public void ReloadFairyLocalizable() { throw new NotImplementedException(); }
+	private List<LocalizableConfig> _languages;
+	private Dictionary<string, object> _strings;
+	private string _language;
+
+	public LocalizableDataHandler()
+	{
+		_configRelativeURL = "config/languages.json";
+	}
+
+	protected override void OnConfigLoaded()
+	{
+		_languages = new List<LocalizableConfig>();
+		foreach (object item in _config.listValue("languages"))
+		{
+			Dictionary<string, object> language = item as Dictionary<string, object>;
+			_languages.Add(new LocalizableConfig() { Title = language.stringValue("Title"), FileName = language.stringValue("FileName") });
+		}
+		ReloadCurrentLocalizable();
+	}
+
+	/// <summary>
+	/// The text for key in the current language (the key itself when it has none), upper-cased
+	/// when asked.
+	/// </summary>
+	public string LocalizedStringForKey(string key, bool toUpper)
+	{
+		if (_strings == null)
+		{
+			ReloadCurrentLocalizable();
+		}
+		string text = _strings.stringValue(key, key);
+		return toUpper ? text.ToUpperInvariant() : text;
+	}
+
+	/// <summary>
+	/// A List&lt;LocalizableConfig&gt;.
+	/// </summary>
+	public object GetLanguageList()
+	{
+		if (_languages == null)
+		{
+			LoadConfig();
+		}
+		return _languages;
+	}
+
+	/// <summary>
+	/// Reads the strings of the current language.
+	/// </summary>
+	public void ReloadCurrentLocalizable()
+	{
+		_language = Common.GetCurrentLanguage();
+		_strings = FileUtils.LoadJson("Localizable/" + Common.GetLocalizedFileName(_language)) as Dictionary<string, object>;
+	}
+
+	/// <summary>
+	/// The views take their texts from the same strings: they are read again when the current
+	/// language is not the one loaded.
+	/// </summary>
+	public void ReloadFairyLocalizable()
+	{
+		if (_strings == null || _language != Common.GetCurrentLanguage())
+		{
+			ReloadCurrentLocalizable();
+		}
+	}
 }

@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Mathf for doubles.
+/// </summary>
 public static class Mathd
 {
-    public static double Max(double a, double b) { throw new NotImplementedException(); }
+	public static double Max(double a, double b)
+	{
+		return a > b ? a : b;
+	}
 }

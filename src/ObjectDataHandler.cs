@@ -1,18 +1,36 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
-public class ObjectDataHandler
+/// <summary>
+/// The game's objects, from res/config/objects.json (key -> { type, icon }).
+/// </summary>
+public class ObjectDataHandler : ConfigHandler<ObjectDataHandler>
 {
-    public ObjectConfig GetObjectConfig(string key) { throw new NotImplementedException(); }
+	private Dictionary<string, ObjectConfig> _objects = new Dictionary<string, ObjectConfig>();
+
+	public ObjectDataHandler()
+	{
+		_configRelativeURL = "config/objects.json";
+	}
+
+	protected override void OnConfigLoaded()
+	{
+		_objects = new Dictionary<string, ObjectConfig>();
+		foreach (KeyValuePair<string, object> kv in _config)
+		{
+			Dictionary<string, object> item = (Dictionary<string, object>)kv.Value;
+			_objects[kv.Key] = new ObjectConfig() { Key = kv.Key, Type = item.stringValue("type", ""), Icon = item.stringValue("icon", "") };
+		}
+	}
+
+	/// <summary>
+	/// Null for an unknown key.
+	/// </summary>
+	public ObjectConfig GetObjectConfig(string key)
+	{
+		if (!configLoaded)
+		{
+			LoadConfig();
+		}
+		return _objects.objectValue(key);
+	}
 }

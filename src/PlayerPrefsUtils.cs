@@ -1,19 +1,44 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
+/// <summary>
+/// The game's access to PlayerPrefs: writes go to PlayerPrefs at once and are flushed to disk
+/// once a frame (Update) or right away (ForceSave).
+/// </summary>
 public static class PlayerPrefsUtils
 {
-    public static void ForceSave() { throw new NotImplementedException(); }
-    public static void Update() { throw new NotImplementedException(); }
+	private static bool _dirty;
+
+	public static string GetString(string key)
+	{
+		return PlayerPrefs.HasKey(key) ? PlayerPrefs.GetString(key) : null;
+	}
+
+	public static void SetString(string key, string value)
+	{
+		PlayerPrefs.SetString(key, value);
+		_dirty = true;
+	}
+
+	public static void DeleteKey(string key)
+	{
+		PlayerPrefs.DeleteKey(key);
+		_dirty = true;
+	}
+
+	public static void ForceSave()
+	{
+		PlayerPrefs.Save();
+		_dirty = false;
+	}
+
+	/// <summary>
+	/// Called every frame; saves only when something was written since the last save.
+	/// </summary>
+	public static void Update()
+	{
+		if (_dirty)
+		{
+			ForceSave();
+		}
+	}
 }

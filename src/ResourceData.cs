@@ -1,19 +1,13 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The held amount of one resource (1 gold, 2 gem).
+/// </summary>
 public class ResourceData
 {
-    public double count;
-    public void ReloadCount(double count) { throw new NotImplementedException(); }
+	public int id;
+	public double count;
+
+	public void ReloadCount(double count)
+	{
+		this.count = count;
+	}
 }

@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Result codes; a code's message is the localized string "ServerErrorKey" + its number.
+/// </summary>
 public enum ServerErrorCode
 {
-    NONE, NO_ERROR, ADS_NOT_PLAY, ILLEGAL_NAME
+	NONE = -1,
+	NO_ERROR = 0,
+	ILLEGAL_NAME = 1,
+	ADS_NOT_PLAY = 2,
 }

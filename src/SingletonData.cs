@@ -1,20 +1,31 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
-public class SingletonData<T>
+/// <summary>
+/// A process-wide instance of T, made on first use; OnInit runs once, right after it is made.
+/// </summary>
+public class SingletonData<T> where T : new()
 {
-    public static T Instance { get; set; }
-    protected virtual void OnInit() { throw new NotImplementedException(); }
-    public SingletonData() { }
+	private static T _instance;
+	private static bool _created;
+
+	public static T Instance
+	{
+		get
+		{
+			if (!_created)
+			{
+				_created = true;
+				_instance = new T();
+				// Set before OnInit so that OnInit may already reach Instance.
+				SingletonData<T> data = _instance as SingletonData<T>;
+				if (data != null)
+				{
+					data.OnInit();
+				}
+			}
+			return _instance;
+		}
+	}
+
+	protected virtual void OnInit()
+	{
+	}
 }

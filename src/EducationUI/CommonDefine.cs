@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Shared ids.
+/// </summary>
 public static class CommonDefine
 {
-    public static readonly string ShopBGMSFX;
+	/// <summary>
+	/// Sound id of the shop effect.
+	/// </summary>
+	public static readonly string ShopBGMSFX = "ShopSFX";
 }

@@ -1,18 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The main screen's game phases, in the order they pass.
+/// </summary>
 public enum GameStatus
 {
-    Prepare, Start, Progress, Stop, Over
+	Prepare,
+	Start,
+	Progress,
+	Stop,
+	Over,
 }

@@ -1,17 +1,21 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
+using EducationUI;
 
+/// <summary>
+/// One of the main screen's game rules, run by RuleManager.
+/// </summary>
 public class Rule
 {
+	public EducationNode mainNode;
+
+	public virtual void update(float dt)
+	{
+	}
+
+	public virtual void updateStatus(GameStatus status)
+	{
+	}
+
+	public virtual void stop()
+	{
+	}
 }

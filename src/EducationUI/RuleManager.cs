@@ -1,24 +1,44 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 using EducationUI;
 
+/// <summary>
+/// Runs the main screen's rules: each gets the frame updates and the game status changes.
+/// </summary>
 public class RuleManager
 {
-    public EducationNode mainNode;
-    public void addRule(Rule rule) { throw new NotImplementedException(); }
-    public void stop() { throw new NotImplementedException(); }
-    public void update(float dt) { throw new NotImplementedException(); }
-    public void updateStatus(GameStatus status) { throw new NotImplementedException(); }
-    public RuleManager() { }
+	public EducationNode mainNode;
+
+	private readonly List<Rule> _rules = new List<Rule>();
+
+	public void addRule(Rule rule)
+	{
+		rule.mainNode = mainNode;
+		_rules.Add(rule);
+	}
+
+	public void update(float dt)
+	{
+		foreach (Rule rule in _rules.ToArray())
+		{
+			rule.update(dt);
+		}
+	}
+
+	public void updateStatus(GameStatus status)
+	{
+		foreach (Rule rule in _rules.ToArray())
+		{
+			rule.updateStatus(status);
+		}
+	}
+
+	public void stop()
+	{
+		foreach (Rule rule in _rules)
+		{
+			rule.stop();
+		}
+		_rules.Clear();
+		mainNode = null;
+	}
 }

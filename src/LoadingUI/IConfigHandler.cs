@@ -1,19 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// A module's data file; LoadConfig reads it and sets configLoaded.
+/// </summary>
 public interface IConfigHandler
 {
-    bool configLoaded { get; }
-    void LoadConfig();
+	bool configLoaded { get; }
+	void LoadConfig();
 }
