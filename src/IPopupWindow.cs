@@ -1,22 +1,25 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// A window that PopupManager shows (PopupWindow&lt;T&gt; implements it).
+/// </summary>
 public interface IPopupWindow
 {
-    bool OnShowWindow { get; }
-    float BackgroundAlpha { get; }
-    bool CanQuit();
-    void CloseWindowDoEvent(OnRemovedFromStageEvent removedFromStageEvent);
-    void reloadTopResource();
+	/// <summary>
+	/// True once the show animation has ended.
+	/// </summary>
+	bool OnShowWindow { get; }
+	float BackgroundAlpha { get; }
+	/// <summary>
+	/// False for an opaque full-screen window, which covers the windows under it.
+	/// </summary>
+	bool HasBackgroundAlphaChannel { get; }
+	/// <summary>
+	/// Whether the back key may close it now.
+	/// </summary>
+	/// <summary>
+	/// The name of its view component.
+	/// </summary>
+	string ResourceName { get; }
+	bool CanQuit();
+	void CloseWindowDoEvent(OnRemovedFromStageEvent removedFromStageEvent);
+	void reloadTopResource();
 }

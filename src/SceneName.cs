@@ -1,18 +1,12 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Scenes by build index: the code casts build indexes to this enum and back. HomeScene is the
+/// name the loading flow gives the main scene, which is the education scene, so both names share
+/// its index.
+/// </summary>
 public enum SceneName
 {
-    OriginScene, LoadingScene, EducationScene, HomeScene
+	LoadingScene = 1,
+	EducationScene = 2,
+	HomeScene = 2,
+	OriginScene = 3
 }

@@ -1,22 +1,18 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Layout constants of the UI design (a 1080x1920 portrait screen).
+/// </summary>
 public static class ScreenParams
 {
-    public static readonly float Width;
-    public static readonly float Height;
-    public static readonly float IphoneXTopHeight;
-    public static readonly float IphoneXBottomHeight;
-    public static readonly int GuideLayerSortingOrder;
+	public static readonly float Width = 1080f;
+	public static readonly float Height = 1920f;
+	/// <summary>
+	/// Safe-area insets of notched phones.
+	/// </summary>
+	public static readonly float IphoneXTopHeight = 132f;
+	public static readonly float IphoneXBottomHeight = 102f;
+	/// <summary>
+	/// The guide layer sits over the windows and under the collect animation and network loading
+	/// layers (Global.locusAnimationOrder and networkLoadingOrder).
+	/// </summary>
+	public static readonly int GuideLayerSortingOrder = 99999;
 }

@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Show/hide animation of a PopupWindow; Full is every other window.
+/// </summary>
 public enum WindowAniType
 {
-    Normal, Small, Middle
+	Normal,
+	Small,
+	Middle,
+	Full
 }

@@ -1,18 +1,9 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The three layouts of SimpleAlertWindow (pages of AlertContentNode's status controller).
+/// </summary>
 public enum SimpleAlertWindowType
 {
-    OnlyOkBtn, ConfirmBtn
+	OnlyOkBtn,
+	ConfirmBtn,
+	NoBtn
 }

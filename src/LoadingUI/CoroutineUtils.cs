@@ -1,18 +1,23 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
-public class CoroutineUtils : UnityEngine.MonoBehaviour
+/// <summary>
+/// A behaviour kept across scene loads, so plain classes can run coroutines on it.
+/// </summary>
+public class CoroutineUtils : MonoBehaviour
 {
-    public static CoroutineUtils Instance { get; set; }
+	private static CoroutineUtils _instance;
+
+	public static CoroutineUtils Instance
+	{
+		get
+		{
+			if (_instance == null)
+			{
+				GameObject gameObject = new GameObject("CoroutineUtils");
+				GameObject.DontDestroyOnLoad(gameObject);
+				_instance = gameObject.AddComponent<CoroutineUtils>();
+			}
+			return _instance;
+		}
+	}
 }

@@ -1,18 +1,17 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The loading steps in the order LoadingNode runs them (it moves on by adding 1).
+/// </summary>
 public enum LoadingStep
 {
-    StepNone, StepInitSDK, StepLoadInitAsset, StepShowLabel, StepCheckLocalData, StepLogin, StepCheckGuide, StepCheckFacebookFriends, StepInitScene, StepReplaceScene, StepFinish
+	StepNone,
+	StepInitSDK,
+	StepLoadInitAsset,
+	StepShowLabel,
+	StepCheckLocalData,
+	StepLogin,
+	StepCheckGuide,
+	StepCheckFacebookFriends,
+	StepInitScene,
+	StepReplaceScene,
+	StepFinish
 }

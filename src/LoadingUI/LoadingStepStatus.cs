@@ -1,18 +1,6 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
 public enum LoadingStepStatus
 {
-    LoadingStepBegin, LoadingStepWaiting, LoadingStepComplete
+	LoadingStepBegin,
+	LoadingStepWaiting,
+	LoadingStepComplete
 }

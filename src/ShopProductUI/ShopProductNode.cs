@@ -1,20 +1,9 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
 namespace ShopProductUI
 {
-    public class ShopProductNode : FairyGUI.GComponent
-    {
-    }
+	/// <summary>
+	/// The panel between ShopProductAdapterNode and its cells.
+	/// </summary>
+	public class ShopProductNode : FairyGUI.GComponent
+	{
+	}
 }

@@ -1,21 +1,21 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using FairyGUI;
 using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 namespace TransitionUI
 {
-    public class TransitionNode : FairyGUI.GComponent
-    {
-        public GObject bg;
-    }
+	/// <summary>
+	/// Content of TransitionWindow: a full-screen background that fades in and out.
+	/// </summary>
+	public class TransitionNode : GComponent
+	{
+		public GObject bg;
+
+		public const string URL = "ui://t5rnsi0ntn0";
+
+		public override void ConstructFromXML(XML xml)
+		{
+			base.ConstructFromXML(xml);
+			bg = GetChildAt(0);
+		}
+	}
 }
