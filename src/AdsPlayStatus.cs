@@ -1,18 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// State of the last ad shown by a source.
+/// </summary>
 public enum AdsPlayStatus
 {
-    Show, Rewarded, Rejected, ClosedEarly
+	None,
+	Show,
+	Rewarded,
+	Rejected,
+	ClosedEarly
 }

@@ -1,18 +1,12 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// Load state of an ad source's next ad.
+/// </summary>
 public enum AdsStatus
 {
-    Init, Request, Success
+	Init,
+	Request,
+	Success,
+	Failed,
+	/// <summary>The loaded ad has been shown, so a new one must be requested.</summary>
+	Shown
 }

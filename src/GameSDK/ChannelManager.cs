@@ -1,51 +1,60 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 using GamePurchasing;
 
 namespace GameSDK
 {
-    public abstract class ChannelManager
-    {
-        public static ChannelManager Instance { get; set; }
-        public static bool isStatSDKStarted;
-        public virtual string[] GetSupportedThirdType() { throw new NotImplementedException(); }
-        public virtual void InitAppsflyer() { throw new NotImplementedException(); }
-        public virtual void InitStatSDK() { throw new NotImplementedException(); }
-        public virtual void InitOrActiviteAccountSDK() { throw new NotImplementedException(); }
-        public virtual string GetHeadImageUrl() { throw new NotImplementedException(); }
-        public virtual void TestLogin() { throw new NotImplementedException(); }
-        public virtual bool Login(int platform = 0) { throw new NotImplementedException(); }
-        public virtual void OnLoginSuccessful(string param) { throw new NotImplementedException(); }
-        public virtual void OnLoginFail(string param) { throw new NotImplementedException(); }
-        public virtual void SendRoleInfo(string service, string role, string grade) { throw new NotImplementedException(); }
-        public virtual void OnSendRoleInfoSuccessful(string param) { throw new NotImplementedException(); }
-        public virtual void OnSendRoleInfoFail(string param) { throw new NotImplementedException(); }
-        public virtual void Pay(string amount, string productName) { throw new NotImplementedException(); }
-        public virtual void OnPaySuccessful(string param) { throw new NotImplementedException(); }
-        public virtual void OnPayFail(string param) { throw new NotImplementedException(); }
-        public virtual void OnPayCancel(string param) { throw new NotImplementedException(); }
-        public virtual void TrackingAliveTime(string userId, float time) { throw new NotImplementedException(); }
-        public virtual void TrackingClickButton(string userId, string buttonName, int level) { throw new NotImplementedException(); }
-        public virtual void TrackingPopupWindow(string userId, string view) { throw new NotImplementedException(); }
-        public virtual void TrackingLevelAchievedEvent(string userId, int level) { throw new NotImplementedException(); }
-        public virtual void TrackingEventLevelAchievedEvent(string userId, int level, int eventId) { throw new NotImplementedException(); }
-        public virtual void TrackingScreenView(string screenName) { throw new NotImplementedException(); }
-        public virtual void TrackingAdView(string userId, string adType, string currency, int eventId, string adScene) { throw new NotImplementedException(); }
-        public virtual void TrackingBinding(string userId, string socialType) { throw new NotImplementedException(); }
-        public virtual void TrackingShare(string userId, string description, int itemId = 0) { throw new NotImplementedException(); }
-        public virtual void TrackingPurchaseEvent(IAPData data) { throw new NotImplementedException(); }
-        public virtual void TrackingSubscription(string userId, IAPData data, int level) { throw new NotImplementedException(); }
-        public virtual void TrackingRetentionEvent(string userId) { throw new NotImplementedException(); }
-    }
+	/// <summary>
+	/// The channel's SDKs (stats, account, payment) behind one interface. The program's channel is
+	/// ChannelManagerImpl, made on first use of Instance.
+	/// </summary>
+	public abstract class ChannelManager
+	{
+		private static ChannelManager _instance;
+
+		public static ChannelManager Instance
+		{
+			get
+			{
+				if (_instance == null)
+				{
+					_instance = new ChannelManagerImpl();
+				}
+				return _instance;
+			}
+		}
+
+		/// <summary>
+		/// Set once the stats SDK has started; tracking calls made before are dropped. The loading
+		/// flow waits for it.
+		/// </summary>
+		public static bool isStatSDKStarted = false;
+
+		public abstract string[] GetSupportedThirdType();
+		public abstract void InitAppsflyer();
+		public abstract void InitStatSDK();
+		public abstract void InitOrActiviteAccountSDK();
+		public abstract string GetHeadImageUrl();
+		public abstract void TestLogin();
+		public abstract bool Login(int platform = (int)OutFacebookPlatform.None);
+		public abstract void OnLoginSuccessful(string param);
+		public abstract void OnLoginFail(string param);
+		public abstract void SendRoleInfo(string service, string role, string grade);
+		public abstract void OnSendRoleInfoSuccessful(string param);
+		public abstract void OnSendRoleInfoFail(string param);
+		public abstract void Pay(string amount, string productName);
+		public abstract void OnPaySuccessful(string param);
+		public abstract void OnPayFail(string param);
+		public abstract void OnPayCancel(string param);
+		public abstract void TrackingAliveTime(string userId, float time);
+		public abstract void TrackingClickButton(string userId, string buttonName, int level);
+		public abstract void TrackingPopupWindow(string userId, string view);
+		public abstract void TrackingLevelAchievedEvent(string userId, int level);
+		public abstract void TrackingEventLevelAchievedEvent(string userId, int level, int eventId);
+		public abstract void TrackingScreenView(string screenName);
+		public abstract void TrackingAdView(string userId, string adType, string currency, int eventId, string adScene);
+		public abstract void TrackingBinding(string userId, string socialType);
+		public abstract void TrackingShare(string userId, string description, int itemId = 0);
+		public abstract void TrackingPurchaseEvent(IAPData data);
+		public abstract void TrackingSubscription(string userId, IAPData data, int level);
+		public abstract void TrackingRetentionEvent(string userId);
+	}
 }
