@@ -50,7 +50,6 @@ public class AdMopubIntersModelData : AdModelData
 			AdUnitId = _adUnitId,
 			LogLevel = MoPubBase.LogLevel.MPLogLevelNone,
 		});
-		MoPubAndroid.LoadInterstitialPluginsForAdUnits(new string[] { _adUnitId });
 	}
 
 	private void OnSdkInitializedEvent(string adUnitId)
