@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using EducationUI;
 using GameLib.NotificationCenter;
 using Google.Protobuf;
-using UnityEngine;
 using Xunit;
 
 [Collection("game")]
@@ -50,8 +50,10 @@ public class DataTests
 			Assert.Equal(1000, data.getTotalGold);
 			Assert.Equal(110, data.userData.exp);
 
+			// The frame saves the dirty modules and writes PlayerPrefs to its file.
 			_game.Run("wait 0.1");
-			Assert.Contains("\"1\":1000", PlayerPrefs.GetString("resource"));
+			Dictionary<string, object> file = JsonParse.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(Path.Combine(_game.DataPath, "PlayerPrefs.json")));
+			Assert.Contains("\"1\":1000", file.dictionaryValue("strings").stringValue("resource"));
 			DataHandler<ResourceDataHandler>.Instance.GetCacheData(1).ReloadCount(7);
 			ConfigHandler<ModuleManager>.Instance.ReloadGameData();
 			Assert.Equal(1000, data.getTotalGold);
