@@ -1,18 +1,10 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
+/// <summary>
+/// The trigger conditions of a guide: class names of GuideTrigger subclasses, all of which must
+/// pass.
+/// </summary>
 public class GuideConditionConfig
 {
-    public List<string> List { get; set; }
+	public List<string> List { get; set; } = new List<string>();
 }

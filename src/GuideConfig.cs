@@ -1,21 +1,12 @@
-using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
+/// <summary>
+/// One guide of the data file config/guide.json: its trigger conditions and its steps in order.
+/// </summary>
 public class GuideConfig
 {
-    public int Id { get; set; }
-    public string GuideName { get; set; }
-    public GuideTriggerConfig Trigger { get; set; }
-    public List<GuideStepConfig> Step { get; set; }
+	public int Id { get; set; }
+	public string GuideName { get; set; }
+	public GuideTriggerConfig Trigger { get; set; } = new GuideTriggerConfig();
+	public List<GuideStepConfig> Step { get; set; } = new List<GuideStepConfig>();
 }

@@ -1,25 +1,197 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
+using System.IO;
+using System.Text.Json;
 
-public class GuideDataHandler
+/// <summary>
+/// The tutorial guides: their configs (the data file config/guide.json), each guide's progress
+/// (completeCount, triggerCount, complete, stepId) kept in the "guide" table under the guide's
+/// id, and the guide that runs on the guide layer.
+/// </summary>
+public class GuideDataHandler : DataHandler<GuideDataHandler>
 {
-    public GuideData CurrentGuideData { get; set; }
-    public bool IsGuiding { get; set; }
-    public Dictionary<string, object> IconDictionary { get; set; }
-    public bool CheckAllGuideComplete() { throw new NotImplementedException(); }
-    public void TestCompleteAllGuide() { throw new NotImplementedException(); }
-    public void EndGuideData() { throw new NotImplementedException(); }
-    public void StepCompleteGuideData(GuideData guideData, int stepId) { throw new NotImplementedException(); }
-    public void UpdateGuideStepStatus() { throw new NotImplementedException(); }
+	private const string ConfigFile = "config/guide.json";
+
+	private List<GuideConfig> _configs = new List<GuideConfig>();
+	private List<GuideData> _guides = new List<GuideData>();
+
+	public GuideData CurrentGuideData { get; set; }
+
+	public bool IsGuiding { get; set; }
+
+	/// <summary>
+	/// The tags a guide text may hold and what replaces them ("&lt;USERNAME&gt;" takes the
+	/// restaurant name instead).
+	/// </summary>
+	public Dictionary<string, object> IconDictionary { get; private set; } = new Dictionary<string, object>();
+
+	protected override void OnInit()
+	{
+		_configRelativeURL = null;
+		_tableName = "guide";
+		ReloadUserData();
+		LoadGuideConfig();
+		ReloadGuides();
+	}
+
+	public override void DropDB()
+	{
+		base.DropDB();
+		ReloadGuides();
+	}
+
+	private void LoadGuideConfig()
+	{
+		string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "res", ConfigFile));
+		JsonSerializerOptions options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
+		using (JsonDocument document = JsonDocument.Parse(json))
+		{
+			_configs = document.RootElement.GetProperty("guides").Deserialize<List<GuideConfig>>(options);
+			IconDictionary = new Dictionary<string, object>();
+			foreach (JsonProperty icon in document.RootElement.GetProperty("icons").EnumerateObject())
+			{
+				IconDictionary[icon.Name] = icon.Value.GetString();
+			}
+		}
+	}
+
+	/// <summary>
+	/// Rebuilds every guide from its config and its saved progress; a running guide is dropped.
+	/// </summary>
+	private void ReloadGuides()
+	{
+		if (CurrentGuideData != null)
+		{
+			CurrentGuideData.Stop();
+			CurrentGuideData = null;
+			IsGuiding = false;
+			Global.Instance.HiddenGuideLayerNode();
+			Global.Instance.controlType = GlobalControlType.User;
+		}
+		_guides = new List<GuideData>();
+		foreach (GuideConfig config in _configs)
+		{
+			Dictionary<string, object> progress = new Dictionary<string, object>
+			{
+				{ "completeCount", 0 },
+				{ "triggerCount", 0 },
+				{ "complete", false },
+				{ "stepId", 0 }
+			};
+			Dictionary<string, object> saved = GetUserData(config.Id.ToString()) as Dictionary<string, object>;
+			if (saved != null)
+			{
+				DictionaryConvert.addEntriesFromDictionary(progress, saved);
+			}
+
+			GuideData guide = new GuideData();
+			guide.UpdateGuideConfig(config);
+			guide.Init();
+			guide.ReloadData(progress);
+			if (!guide.Complete)
+			{
+				guide.CreateCondition();
+			}
+			_guides.Add(guide);
+		}
+	}
+
+	/// <summary>
+	/// Guides start only on the main screen, while the user has control.
+	/// </summary>
+	private bool CanTriggerGuide()
+	{
+		return !Global.Instance.DontTriggerGuide && Global.Instance.IsEduScene() && EducationUI.EducationNode.Instance != null;
+	}
+
+	/// <summary>
+	/// Runs each frame: the running guide updates its current step; with none running, the first
+	/// incomplete guide whose conditions all pass starts.
+	/// </summary>
+	public void UpdateGuideStepStatus()
+	{
+		if (IsGuiding)
+		{
+			if (CurrentGuideData != null)
+			{
+				CurrentGuideData.UpdateStatus();
+			}
+			return;
+		}
+		if (!CanTriggerGuide())
+		{
+			return;
+		}
+		foreach (GuideData guide in _guides)
+		{
+			if (!guide.Complete && guide.CheckGuideTriggere())
+			{
+				guide.ReloadData(new Dictionary<string, object> { { "triggerCount", guide.TriggerCount + 1 } });
+				SaveGuide(guide);
+				return;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Saves the step the guide has reached.
+	/// </summary>
+	public void StepCompleteGuideData(GuideData guideData, int stepId)
+	{
+		guideData.ReloadData(new Dictionary<string, object> { { "stepId", stepId } });
+		SaveGuide(guideData);
+	}
+
+	/// <summary>
+	/// The current guide is done: it is saved complete, the layer hides and the user has control
+	/// again.
+	/// </summary>
+	public void EndGuideData()
+	{
+		GuideData guide = CurrentGuideData;
+		CurrentGuideData = null;
+		IsGuiding = false;
+		if (guide != null)
+		{
+			CompleteGuide(guide);
+		}
+		Global.Instance.HiddenGuideLayerNode();
+		Global.Instance.controlType = GlobalControlType.User;
+	}
+
+	public bool CheckAllGuideComplete()
+	{
+		return _guides.TrueForAll(guide => guide.Complete);
+	}
+
+	/// <summary>
+	/// Marks every guide complete (the loading flow's skip-guide choice).
+	/// </summary>
+	public void TestCompleteAllGuide()
+	{
+		if (IsGuiding)
+		{
+			EndGuideData();
+		}
+		foreach (GuideData guide in _guides)
+		{
+			if (!guide.Complete)
+			{
+				CompleteGuide(guide);
+			}
+		}
+	}
+
+	private void CompleteGuide(GuideData guide)
+	{
+		guide.ReloadData(new Dictionary<string, object> { { "complete", true }, { "completeCount", guide.CompleteCount + 1 } });
+		SaveGuide(guide);
+		guide.Stop();
+	}
+
+	private void SaveGuide(GuideData guide)
+	{
+		_userData[guide.GuideConfig.Id.ToString()] = guide.Data;
+		SaveUserData();
+	}
 }

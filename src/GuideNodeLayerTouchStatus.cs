@@ -1,18 +1,8 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// How the guide layer's touch mask treats a touch: Block swallows it and reports it to the
+/// running step.
+/// </summary>
 public enum GuideNodeLayerTouchStatus
 {
-    Block
+	Block
 }

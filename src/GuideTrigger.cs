@@ -1,22 +1,40 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// A condition of a guide, made by name from the guide's config. The base condition always
+/// passes; subclasses decide in GuideTriggered.
+/// </summary>
 public class GuideTrigger
 {
-    public void Init(GuideConfig guideConfig) { throw new NotImplementedException(); }
-    public bool GuideTriggered() { throw new NotImplementedException(); }
-    public void ResetTrigger() { throw new NotImplementedException(); }
-    public void ClearUserData() { throw new NotImplementedException(); }
-    public void ClearGuideData() { throw new NotImplementedException(); }
+	protected GuideConfig GuideConfig { get; private set; }
+
+	public virtual void Init(GuideConfig guideConfig)
+	{
+		GuideConfig = guideConfig;
+	}
+
+	public virtual bool GuideTriggered()
+	{
+		return true;
+	}
+
+	/// <summary>
+	/// The check failed: forget any progress toward the condition.
+	/// </summary>
+	public virtual void ResetTrigger()
+	{
+	}
+
+	/// <summary>
+	/// Clears what one check gathered; runs after every check.
+	/// </summary>
+	public virtual void ClearUserData()
+	{
+	}
+
+	/// <summary>
+	/// The guide stops: drop everything the trigger holds.
+	/// </summary>
+	public virtual void ClearGuideData()
+	{
+		ClearUserData();
+	}
 }

@@ -1,18 +1,7 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// When a guide starts.
+/// </summary>
 public class GuideTriggerConfig
 {
-    public GuideConditionConfig Condition { get; set; }
+	public GuideConditionConfig Condition { get; set; } = new GuideConditionConfig();
 }

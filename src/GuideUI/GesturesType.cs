@@ -1,18 +1,11 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
+/// <summary>
+/// The direction of the guide's gesture hand (see GesturesTypeString for the config names).
+/// </summary>
 public enum GesturesType
 {
-    Left, LeftOblique, Right, Top, Down
+	Left,
+	LeftOblique,
+	Right,
+	Top,
+	Down
 }
