@@ -352,7 +352,6 @@ component
 .
 musicEnabled
 =
-!
 muted
 ;
 muted

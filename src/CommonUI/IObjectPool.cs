@@ -1,19 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
+/// <summary>
+/// A pool of UI nodes by URL; pooled nodes hand themselves back through it when they finish.
+/// </summary>
 public interface IObjectPool
 {
-    GObject GetFromPool(string url);
-    void ReturnToPool(GObject obj);
+	GObject GetFromPool(string url);
+	void ReturnToPool(GObject obj);
 }

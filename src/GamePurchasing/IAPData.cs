@@ -1,26 +1,16 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 using UnityEngine.Purchasing;
 
 namespace GamePurchasing
 {
-    public class IAPData
-    {
-        public string storeProductID;
-        public string transactionID;
-        public decimal price;
-        public string currency;
-        public Result isFreeTrial;
-    }
+	/// <summary>
+	/// One purchase as the tracking calls report it.
+	/// </summary>
+	public class IAPData
+	{
+		public string storeProductID;
+		public string transactionID;
+		public decimal price;
+		public string currency;
+		public Result isFreeTrial;
+	}
 }

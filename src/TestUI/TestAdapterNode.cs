@@ -1,20 +1,10 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
-
 namespace TestUI
 {
-    public class TestAdapterNode : FairyGUI.GComponent
-    {
-    }
+	/// <summary>
+	/// The same panel as TestMAdapterNode under its other name; TestMainNode now binds
+	/// TestMAdapterNode, so nothing uses this name.
+	/// </summary>
+	public class TestAdapterNode : TestMAdapterNode
+	{
+	}
 }

@@ -1,20 +1,17 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 namespace TestUI
 {
-    public class TestCellNode : FairyGUI.GButton
-    {
-    }
+	/// <summary>
+	/// One cell of the test list: a button whose title names the action it runs.
+	/// </summary>
+	public class TestCellNode : GButton
+	{
+		public const string URL = "ui://szy81fhdqqb0i";
+
+		public static TestCellNode CreateInstance()
+		{
+			return (TestCellNode)UIPackage.CreateObject("TestUI", "TestCellNode");
+		}
+	}
 }

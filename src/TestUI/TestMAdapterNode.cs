@@ -1,22 +1,28 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using FairyGUI;
 using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 namespace TestUI
 {
-    public class TestMAdapterNode : FairyGUI.GComponent
-    {
-        public GList list;
-        public GTextField versionLabel;
-    }
+	/// <summary>
+	/// The test window's panel: the action list and the version label (children bound by index).
+	/// </summary>
+	public class TestMAdapterNode : GComponent
+	{
+		public GList list;
+		public GTextField versionLabel;
+		public const string URL = "ui://szy81fhdqqb0h";
+
+		public static TestMAdapterNode CreateInstance()
+		{
+			return (TestMAdapterNode)UIPackage.CreateObject("TestUI", "TestMAdapterNode");
+		}
+
+		public override void ConstructFromXML(XML xml)
+		{
+			base.ConstructFromXML(xml);
+
+			list = (GList)GetChildAt(0);
+			versionLabel = (GTextField)GetChildAt(1);
+		}
+	}
 }

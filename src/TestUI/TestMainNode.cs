@@ -6,7 +6,7 @@ namespace TestUI
 {
 	public class TestMainNode : GComponent
 	{
-		public TestAdapterNode adapterNode;
+		public TestMAdapterNode adapterNode;
 		public const string URL = "ui://szy81fhdqqb0f";
 
 		public TestMainNode()
@@ -29,7 +29,7 @@ namespace TestUI
 		{
 			base.ConstructFromXML(xml);
 
-			adapterNode = (TestAdapterNode)GetChildAt(0);
+			adapterNode = (TestMAdapterNode)GetChildAt(0);
 		}
 	}
 

@@ -206,6 +206,11 @@ namespace TestUI
 		{
 		}
 
+		private void testUIAds()
+		{
+			SingletonData<RewardAdsManager>.Instance.ShowVideoAd();
+		}
+
 		private void testPopupRateWindow()
 		{
 			var window = new RateWindow();
