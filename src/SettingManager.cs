@@ -42,6 +42,7 @@ public class SettingManager : SingletonData<SettingManager>
 		RateUI.RateUIBinder.BindAll();
 		RewardGetUI.RewardGetUIBinder.BindAll();
 		SettingUI.SettingUIBinder.BindAll();
+		TestUI.TestUIBinder.BindAll();
 		UIObjectFactory.SetPackageItemExtension(TransitionUI.TransitionNode.URL, typeof(TransitionUI.TransitionNode));
 		CustomLoaderBinder.BindAll();
 	}

@@ -1,19 +1,16 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
-using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
+using Spine;
 using Spine.Unity;
 
 public static class SkeletonAnimationExtensions
 {
-    public static float setAnimation(this SkeletonAnimation skeletonAnimation, string animationName, bool loop, int trackIndex, float delay) { throw new NotImplementedException(); }
+	/// <summary>
+	/// Plays the named animation on the track (after the delay) and returns how long until it
+	/// ends, in seconds.
+	/// </summary>
+	public static float setAnimation(this SkeletonAnimation skeletonAnimation, string animationName, bool loop, int trackIndex, float delay)
+	{
+		TrackEntry entry = skeletonAnimation.AnimationState.SetAnimation(trackIndex, animationName, loop);
+		entry.Delay = delay;
+		return delay + entry.Animation.Duration;
+	}
 }

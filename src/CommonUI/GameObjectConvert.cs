@@ -1,18 +1,20 @@
-using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Threading.Tasks;
 using UnityEngine;
-using UnityEngine.Events;
-using UnityEngine.SceneManagement;
 using FairyGUI;
-using FairyGUI.Utils;
-using DG.Tweening;
-using ClockStone;
-using GameLib.NotificationCenter;
-using Object = UnityEngine.Object;
 
 public static class GameObjectConvert
 {
-    public static Vector3 convertToWorldSpace(Component node, Vector3 position) { throw new NotImplementedException(); }
+	/// <summary>
+	/// A point of the node's local space (y up) in world space. A node shown inside the UI (its
+	/// GameObject wrapped by a display object) is placed by that display object; any other node
+	/// stands at the world origin unscaled.
+	/// </summary>
+	public static Vector3 convertToWorldSpace(Component node, Vector3 position)
+	{
+		DisplayObjectInfo info = node.GetComponent<DisplayObjectInfo>();
+		if (info != null && info.displayObject != null)
+		{
+			return info.displayObject.LocalToWorld(position);
+		}
+		return position;
+	}
 }

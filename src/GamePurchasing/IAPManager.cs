@@ -24,25 +24,23 @@ namespace GamePurchasing
 		}
 
 		/// <summary>
-		/// A restore is needed when the store holds a receipt for something this account bought.
+		/// The game's subscription on the app store.
+		/// </summary>
+		public const string SubscriptionProductId = "subscription";
+
+		/// <summary>
+		/// A restore is needed when the store holds a receipt for the subscription.
 		/// </summary>
 		public bool NeedRestoreButton()
 		{
-			foreach (Product product in StoreController.Instance.all)
-			{
-				if (product.hasReceipt)
-				{
-					return true;
-				}
-			}
-			return false;
+			return StoreAccount.HasReceipt(SubscriptionProductId);
 		}
 
 		public void RestorePurchasedProducts(Action<bool> callback)
 		{
-			StoreController.Instance.RestoreTransactions((bool success) =>
+			StoreAccount.RestoreTransactions((bool success) =>
 			{
-				Debug.Log("RestorePurchasedProducts " + success);
+				Debug.Log("RestorePurchasedProducts " + success + ", subscribed: " + StoreAccount.IsSubscribed(SubscriptionProductId));
 				if (callback != null)
 				{
 					callback(success);

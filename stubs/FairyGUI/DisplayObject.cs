@@ -49,6 +49,28 @@ namespace FairyGUI
 			}
 		}
 
+		// World space: the stage's space with y up, one unit a pixel (as the UI camera sees it).
+		// Local points are in this object's space with y up, as in Unity.
+		public Vector3 LocalToWorld(Vector3 localPoint)
+		{
+			Vector2 p = new Vector2(localPoint.x, -localPoint.y);
+			if (gOwner != null)
+			{
+				p = gOwner.LocalToGlobal(p);
+			}
+			return new Vector3(p.x, -p.y, 0);
+		}
+
+		public Vector3 WorldToLocal(Vector3 worldPoint, Vector3 direction)
+		{
+			Vector2 p = new Vector2(worldPoint.x, -worldPoint.y);
+			if (gOwner != null)
+			{
+				p = gOwner.GlobalToLocal(p);
+			}
+			return new Vector3(p.x, -p.y, 0);
+		}
+
 		public void EnterPaintingMode(int requestorId, Margin? extend)
 		{
 			if (_paintingMode++ == 0)

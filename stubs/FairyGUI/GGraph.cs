@@ -5,9 +5,19 @@ namespace FairyGUI
 	{
 		internal DisplayObject nativeObject;
 
+		// The graph shows obj in its place; a wrapper shown before is disposed.
 		public void SetNativeObject(DisplayObject obj)
 		{
+			GoWrapper old = nativeObject as GoWrapper;
+			if (old != null && old != obj)
+			{
+				old.Dispose();
+			}
 			nativeObject = obj;
+			if (obj != null)
+			{
+				obj.gOwner = this;
+			}
 		}
 	}
 }

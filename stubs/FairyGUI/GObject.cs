@@ -317,14 +317,27 @@ namespace FairyGUI
 		{
 		}
 
-		// A point of this object's space in its parent's space (position, pivot and scale).
+		// A point of this object's space in its parent's space (position, pivot, scale and
+		// rotation: degrees clockwise about the pivot).
 		Vector2 ToParent(float px, float py)
 		{
 			float pvx = _pivotX * _width;
 			float pvy = _pivotY * _height;
 			float left = _pivotAsAnchor ? _x - pvx : _x;
 			float top = _pivotAsAnchor ? _y - pvy : _y;
-			return new Vector2(left + pvx + (px - pvx) * _scaleX, top + pvy + (py - pvy) * _scaleY);
+			Vector2 d = Rotate((px - pvx) * _scaleX, (py - pvy) * _scaleY, _rotation);
+			return new Vector2(left + pvx + d.x, top + pvy + d.y);
+		}
+
+		static Vector2 Rotate(float dx, float dy, float degrees)
+		{
+			if (degrees == 0)
+			{
+				return new Vector2(dx, dy);
+			}
+			double r = degrees * Math.PI / 180;
+			float cos = (float)Math.Cos(r), sin = (float)Math.Sin(r);
+			return new Vector2(dx * cos - dy * sin, dx * sin + dy * cos);
 		}
 
 		Vector2 FromParent(float qx, float qy)
@@ -335,7 +348,8 @@ namespace FairyGUI
 			float top = _pivotAsAnchor ? _y - pvy : _y;
 			float sx = _scaleX == 0 ? 1 : _scaleX;
 			float sy = _scaleY == 0 ? 1 : _scaleY;
-			return new Vector2(pvx + (qx - left - pvx) / sx, pvy + (qy - top - pvy) / sy);
+			Vector2 d = Rotate(qx - left - pvx, qy - top - pvy, -_rotation);
+			return new Vector2(pvx + d.x / sx, pvy + d.y / sy);
 		}
 
 		public Vector2 LocalToGlobal(Vector2 pt)
