@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.Json;
@@ -27,7 +26,6 @@ public class GuideDataHandler : DataHandler<GuideDataHandler>
 
 	protected override void OnInit()
 	{
-		_configRelativeURL = null;
 		_tableName = "guide";
 		ReloadUserData();
 		LoadGuideConfig();
@@ -40,9 +38,15 @@ public class GuideDataHandler : DataHandler<GuideDataHandler>
 		ReloadGuides();
 	}
 
+	public override void ReloadData()
+	{
+		base.ReloadData();
+		ReloadGuides();
+	}
+
 	private void LoadGuideConfig()
 	{
-		string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "res", ConfigFile));
+		string json = File.ReadAllText(FileUtils.ResPath(ConfigFile));
 		JsonSerializerOptions options = new JsonSerializerOptions { PropertyNameCaseInsensitive = true };
 		using (JsonDocument document = JsonDocument.Parse(json))
 		{
