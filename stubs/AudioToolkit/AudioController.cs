@@ -160,7 +160,7 @@ public class AudioController : SingletonMonoBehaviour<AudioController>
 	public static AudioObject Play(string audioID, float volume, float delay, float startTime)
 	{
 		AudioController main = Main;
-		if (main == null)
+		if (main == null || string.IsNullOrEmpty(audioID))
 		{
 			return null;
 		}
