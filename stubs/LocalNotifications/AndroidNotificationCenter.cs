@@ -1,6 +1,8 @@
-// Stand-in for the device's local notifications (Unity's mobile notifications, Android side): it keeps the channels and the scheduled notifications and logs what it schedules; nothing is shown.
+// Stand-in for the device's local notifications (Unity's mobile notifications, Android side): it keeps the channels (in a file, as the device keeps them across runs) and the scheduled notifications, and logs what it schedules; nothing is shown.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Text.Json;
 using UnityEngine;
 
 namespace Unity.Notifications.Android
@@ -15,10 +17,10 @@ namespace Unity.Notifications.Android
 
 	public struct AndroidNotificationChannel
 	{
-		public string Id;
-		public string Name;
-		public string Description;
-		public Importance Importance;
+		public string Id { get; set; }
+		public string Name { get; set; }
+		public string Description { get; set; }
+		public Importance Importance { get; set; }
 
 		public AndroidNotificationChannel(string id, string name, string description, Importance importance)
 		{
@@ -51,26 +53,47 @@ namespace Unity.Notifications.Android
 
 	public static class AndroidNotificationCenter
 	{
-		private static readonly Dictionary<string, AndroidNotificationChannel> _channels = new Dictionary<string, AndroidNotificationChannel>();
+		private static Dictionary<string, AndroidNotificationChannel> _channels;
 		private static readonly Dictionary<int, AndroidNotification> _scheduled = new Dictionary<int, AndroidNotification>();
 		private static int _lastId = 0;
 
+		private static string ChannelsFile
+		{
+			get { return Path.Combine(Application.persistentDataPath, "LocalNotificationChannels.json"); }
+		}
+
+		private static Dictionary<string, AndroidNotificationChannel> Channels
+		{
+			get
+			{
+				if (_channels == null)
+				{
+					_channels = File.Exists(ChannelsFile)
+						? JsonSerializer.Deserialize<Dictionary<string, AndroidNotificationChannel>>(File.ReadAllText(ChannelsFile))
+						: new Dictionary<string, AndroidNotificationChannel>();
+				}
+				return _channels;
+			}
+		}
+
 		public static void RegisterNotificationChannel(AndroidNotificationChannel channel)
 		{
-			_channels[channel.Id] = channel;
+			Channels[channel.Id] = channel;
+			Directory.CreateDirectory(Application.persistentDataPath);
+			File.WriteAllText(ChannelsFile, JsonSerializer.Serialize(Channels));
 			Debug.Log("LocalNotifications: channel " + channel.Id + " registered");
 		}
 
 		public static AndroidNotificationChannel GetNotificationChannel(string channelId)
 		{
 			AndroidNotificationChannel channel;
-			_channels.TryGetValue(channelId, out channel);
+			Channels.TryGetValue(channelId, out channel);
 			return channel;
 		}
 
 		public static int SendNotification(AndroidNotification notification, string channelId)
 		{
-			if (!_channels.ContainsKey(channelId))
+			if (!Channels.ContainsKey(channelId))
 			{
 				throw new ArgumentException("no notification channel " + channelId);
 			}
