@@ -86,6 +86,12 @@ namespace UnityEngine
 			{
 				throw new InvalidOperationException("Player.Boot() has not run.");
 			}
+			MainThread.RunQueued();
+			MainThread.Run(RunFrame);
+		}
+
+		private static void RunFrame()
+		{
 			frameCount++;
 			keysDown = pressedKeys;
 			pressedKeys = new HashSet<KeyCode>();
