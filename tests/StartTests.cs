@@ -44,4 +44,21 @@ public class StartTests
 		NotificationCenter.Default.Post("StartTestsNotification", null, "second");
 		Assert.Equal(new object[] { "first" }, received);
 	}
+
+	[Fact]
+	public void LoadingWindowClosesOnlyOnceItsOwnSceneHasLoaded()
+	{
+		LoadingWindow window = new LoadingWindow();
+		window.Show();
+		_game.Run("wait 0.1");
+		NotificationCenter.Default.Post("LoadingCloseWindowNotification");
+		Assert.True(window.isShowing);
+		Global.Instance.LoadNewScene(SceneName.OriginScene);
+		_game.Run("wait 0.1");
+		NotificationCenter.Default.Post("LoadingCloseWindowNotification");
+		Assert.True(window.isShowing);
+		_game.Run("wait 15");
+		Assert.False(window.isShowing);
+		Assert.Contains("EducationNode", _game.Tree());
+	}
 }
