@@ -174,10 +174,15 @@ public class AdModelData
 	}
 
 	/// <summary>
-	/// The end of a play: posts the result under playAdResultNotification, then calls OnPlayAdResult.
+	/// The end of a play: records the outcome if the source has not, posts the result under
+	/// playAdResultNotification, then calls OnPlayAdResult.
 	/// </summary>
 	public void PlayAdWithRewarded(bool rewarded)
 	{
+		if (playStatus == AdsPlayStatus.Show)
+		{
+			playStatus = rewarded ? AdsPlayStatus.Rewarded : AdsPlayStatus.Rejected;
+		}
 		Debug.Log(GetType().Name + " play ad result: " + rewarded);
 		Post(playAdResultNotification, rewarded);
 
