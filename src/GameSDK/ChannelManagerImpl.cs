@@ -423,7 +423,7 @@ namespace GameSDK
                         String.Format("Could not resolve all Firebase dependencies: {0}", dependencyStatus));
                     // Firebase Unity SDK is not safe to use here.
                 }
-            }, System.Threading.Tasks.TaskContinuationOptions.ExecuteSynchronously);
+            });
 #pragma warning restore 0618
         }
         #endregion
