@@ -1,4 +1,5 @@
 using System;
+using Facebook.Unity;
 using UnityEngine;
 
 /// <summary>
@@ -8,8 +9,6 @@ using UnityEngine;
 public class FacebookManager : DataHandler<FacebookManager>
 {
 	public event Action LoginFailEvent;
-
-	private bool _activated;
 
 	protected override void OnInit()
 	{
@@ -22,8 +21,14 @@ public class FacebookManager : DataHandler<FacebookManager>
 	/// </summary>
 	public void InitOrActivate()
 	{
-		Debug.Log(_activated ? "Facebook activate app" : "Facebook init");
-		_activated = true;
+		if (FB.IsInitialized)
+		{
+			FB.ActivateApp();
+		}
+		else
+		{
+			FB.Init(FB.ActivateApp);
+		}
 	}
 
 	public void Login()

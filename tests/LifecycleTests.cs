@@ -28,7 +28,7 @@ public class LifecycleTests
 		AdsUtils.PlayAds = true;
 		List<string> log = _game.Run("pause", "wait 10", "resume", "wait 1");
 		Assert.False(Reloaded(log));
-		Assert.Contains(log, line => line.StartsWith("Facebook"));
+		Assert.Contains(log, line => line == "Facebook: app activated");
 		Assert.False(AdsUtils.PlayAds);
 		Assert.Contains("EducationNode", _game.Tree());
 	}
