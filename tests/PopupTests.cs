@@ -69,7 +69,8 @@ public class PopupTests
 		Assert.Contains("{status=noBtn}", tree);
 		Assert.Contains("\"Title\"", tree);
 		Assert.Contains("\"Body\"", tree);
-		Assert.Contains("confirmButton [AlertConfirmButton] \"Yes\"", tree);
+		Assert.DoesNotContain("confirmButton", tree);
+		Assert.Equal("Yes", alert.mainNode.adapterNode.contentNode.confirmButton.title);
 		_game.Run("tap closeButton", "tap closeButton", "wait 1");
 		Assert.Equal((1, 0), (ok, cancel));
 		Assert.DoesNotContain("AlertNode", _game.Tree());
@@ -77,7 +78,10 @@ public class PopupTests
 		alert = new SimpleAlertWindow("", "Only ok", () => ok++);
 		Show(alert);
 		_game.Run("wait 1");
-		Assert.Contains("{status=onlyOkBtn}", _game.Tree());
+		tree = _game.Tree();
+		Assert.Contains("{status=onlyOkBtn}", tree);
+		Assert.Contains("confirmButton", tree);
+		Assert.DoesNotContain("cancelButton", tree);
 		alert.CloseWindowDoEvent(null);
 		_game.Run("wait 1");
 
