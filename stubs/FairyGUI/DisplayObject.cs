@@ -1,5 +1,5 @@
 // Stand-in for FairyGUI: the display node of a GObject. Nothing is drawn: there are no meshes
-// or engine transforms; painting mode only records its state.
+// or engine transforms; painting mode gives a blank texture of the object's size.
 using UnityEngine;
 
 namespace FairyGUI
@@ -75,7 +75,9 @@ namespace FairyGUI
 		{
 			if (_paintingMode++ == 0)
 			{
+				// the object is painted into a (blank) render texture of its size
 				paintingGraphics = new NGraphics();
+				paintingGraphics.texture = new NTexture(new RenderTexture((int)System.Math.Ceiling(width), (int)System.Math.Ceiling(height), 24));
 			}
 		}
 
