@@ -6,6 +6,7 @@ using CommonUI;
 using EducationUI;
 using FairyGUI;
 using GameLib.NotificationCenter;
+using UnityEngine;
 using Xunit;
 
 /// <summary>
@@ -196,14 +197,22 @@ public class PopupTests
 		EducationNode.Instance.showNoticeInformationNodeByErrorCode(ServerErrorCode.ADS_NOT_PLAY, true);
 		NoticeInformationNode notice = (NoticeInformationNode)GRoot.inst.FindOnScreen("NoticeInformationNode");
 		Assert.Equal(Common.LocalizedStringForKey("ServerErrorKey2"), notice.infoNode.titleLabel.text);
-		Assert.Equal((GRoot.inst.width - notice.width) / 2, notice.x, 0);
-		Assert.Equal((GRoot.inst.height - notice.height) / 2, notice.y, 0);
+		Vector2 centre = notice.LocalToGlobal(new Vector2(notice.width / 2, notice.height / 2));
+		Assert.Equal(GRoot.inst.width / 2, centre.x, 0);
+		Assert.Equal(GRoot.inst.height / 2, centre.y, 0);
 		_game.Run("wait 0.5");
 		Assert.True(notice.playAni.playing);
 		_game.Run("wait 3");
 		NotificationCenter.Default.RemoveRegister("Guide8CheckNotification", observer);
 		Assert.Null(GRoot.inst.FindOnScreen("NoticeInformationNode"));
 		Assert.Equal(1, posted);
+
+		EducationNode.Instance.showNoticeInformationNodeByString(new string('w', 80));
+		notice = (NoticeInformationNode)GRoot.inst.FindOnScreen("NoticeInformationNode");
+		Assert.Equal(AutoSizeType.Height, notice.infoNode.titleLabel.autoSize);
+		Assert.Equal(1238, notice.infoNode.titleLabel.width);
+		Assert.True(notice.infoNode.titleLabel.height > notice.infoNode.titleLabel.textFormat.size);
+		_game.Run("wait 3");
 	}
 
 	[Fact]

@@ -148,10 +148,19 @@ namespace FairyGUI
 			{
 				return;
 			}
+			float dw = wv - _width;
+			float dh = hv - _height;
 			_width = wv;
 			_height = hv;
 			HandleSizeChanged();
+			if (sizeFollower != null)
+			{
+				sizeFollower.SetSize(sizeFollower._width + dw, sizeFollower._height + dh);
+			}
 		}
+
+		// a <relation target="child"/> of the view: that component's size follows this one's
+		internal GObject sizeFollower;
 
 		internal virtual void HandleSizeChanged()
 		{

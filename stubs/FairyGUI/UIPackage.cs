@@ -177,6 +177,11 @@ namespace FairyGUI
 			{
 				com.SetSize(size[0], size[1]);
 			}
+			float[] pivot = Floats(e, "pivot");
+			if (pivot != null)
+			{
+				com.SetPivot(pivot[0], pivot[1], Attr(e, "anchor") == "true");
+			}
 			foreach (XElement c in e.Elements("controller"))
 			{
 				string pages = Attr(c, "pages") ?? string.Empty;
@@ -203,6 +208,10 @@ namespace FairyGUI
 				{
 					SetupAfterAdd(com, pair.Key, pair.Value);
 				}
+			}
+			foreach (XElement r in e.Elements("relation"))
+			{
+				com.GetChild(Attr(r, "target")).sizeFollower = com;
 			}
 			foreach (XElement t in e.Elements("transition"))
 			{
@@ -282,6 +291,11 @@ namespace FairyGUI
 			if (Attr(ce, "touchable") != null)
 			{
 				child.touchable = Attr(ce, "touchable") == "true";
+			}
+			GTextField field = child as GTextField;
+			if (field != null && Attr(ce, "fontSize") != null)
+			{
+				field.textFormat.size = (int)ParseDouble(ce, "fontSize", 12);
 			}
 			GList list = child as GList;
 			v = Attr(ce, "defaultItem");
