@@ -1,4 +1,9 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using CommonUI;
 using FairyGUI;
 using UnityEngine;
@@ -135,6 +140,42 @@ public class CollectTests
 		{
 			Common.SetSystemLanguage(system);
 			Common.SetCurrentLanguage(app);
+		}
+	}
+
+	[Fact]
+	public void IpInfoIsFetchedFromTheConfiguredAddressAndParsed()
+	{
+		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+		probe.Start();
+		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+		probe.Stop();
+		string url = CommonConfig.GetIPInfoURL;
+		using HttpListener server = new HttpListener();
+		server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+		server.Start();
+		server.GetContextAsync().ContinueWith(task =>
+		{
+			byte[] body = Encoding.UTF8.GetBytes("{\"country\":\"NZ\"}");
+			task.Result.Response.OutputStream.Write(body, 0, body.Length);
+			task.Result.Response.Close();
+		}, TaskScheduler.Default);
+		try
+		{
+			CommonConfig.GetIPInfoURL = "http://127.0.0.1:" + port + "/ipinfo";
+			Global.Instance.GetIpInfo();
+			List<string> log = new List<string>();
+			for (int i = 0; i < 100 && !log.Exists(line => line.Contains("jsonString")); i++)
+			{
+				Thread.Sleep(20);
+				log.AddRange(_game.Run("wait 0.1"));
+			}
+			Assert.Contains(log, line => line.EndsWith("jsonString {\"country\":\"NZ\"}"));
+			Assert.DoesNotContain(log, line => line.Contains("Exception"));
+		}
+		finally
+		{
+			CommonConfig.GetIPInfoURL = url;
 		}
 	}
 }
