@@ -4,37 +4,12 @@ using System.Collections.Generic;
 /// A process-wide handler of a data file under res/ (_configRelativeURL, JSON). Instance is made
 /// on first use and OnInit runs once; LoadConfig reads the file into _config.
 /// </summary>
-public class ConfigHandler<T> : IConfigHandler where T : new()
+public class ConfigHandler<T> : SingletonData<T>, IConfigHandler where T : new()
 {
-	private static T _instance;
-	private static bool _created;
-
-	public static T Instance
-	{
-		get
-		{
-			if (!_created)
-			{
-				_created = true;
-				_instance = new T();
-				ConfigHandler<T> handler = _instance as ConfigHandler<T>;
-				if (handler != null)
-				{
-					handler.OnInit();
-				}
-			}
-			return _instance;
-		}
-	}
-
 	protected string _configRelativeURL;
 	protected Dictionary<string, object> _config;
 
 	public bool configLoaded { get; protected set; }
-
-	protected virtual void OnInit()
-	{
-	}
 
 	public virtual void LoadConfig()
 	{

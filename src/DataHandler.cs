@@ -5,29 +5,8 @@ using System.Collections.Generic;
 /// _tableName (prefixed by DataHandlerUtils.ExtraPrefix). A handler may also have a data file
 /// under res/ (_configRelativeURL), read by LoadConfig into _config.
 /// </summary>
-public class DataHandler<T> : IDataHandler, IConfigHandler where T : new()
+public class DataHandler<T> : SingletonData<T>, IDataHandler, IConfigHandler where T : new()
 {
-	private static T _instance;
-	private static bool _created;
-
-	public static T Instance
-	{
-		get
-		{
-			if (!_created)
-			{
-				_created = true;
-				_instance = new T();
-				DataHandler<T> handler = _instance as DataHandler<T>;
-				if (handler != null)
-				{
-					handler.OnInit();
-				}
-			}
-			return _instance;
-		}
-	}
-
 	protected Dictionary<string, object> _userData = new Dictionary<string, object>();
 	protected string _configRelativeURL;
 	protected string _tableName;
@@ -38,14 +17,6 @@ public class DataHandler<T> : IDataHandler, IConfigHandler where T : new()
 	private string prefsKey
 	{
 		get { return DataHandlerUtils.ExtraPrefix + _tableName; }
-	}
-
-	/// <summary>
-	/// Runs once when Instance is made: subclasses set _tableName (and _configRelativeURL) and
-	/// read their table.
-	/// </summary>
-	protected virtual void OnInit()
-	{
 	}
 
 	/// <summary>
