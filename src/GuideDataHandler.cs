@@ -101,19 +101,23 @@ public class GuideDataHandler : DataHandler<GuideDataHandler>
 	}
 
 	/// <summary>
-	/// Guides start only on the main screen, while the user has control.
+	/// Guides run only on the main screen, while no transition is taking it away.
 	/// </summary>
-	private bool CanTriggerGuide()
+	private bool IsOnMainScreen()
 	{
-		return !Global.Instance.DontTriggerGuide && Global.Instance.IsEduScene() && EducationUI.EducationNode.Instance != null;
+		return Global.Instance.IsEduScene() && EducationUI.EducationNode.Instance != null && SingletonData<PopupManager>.Instance.GetWindow("TransitionNode") == null;
 	}
 
 	/// <summary>
-	/// Runs each frame: the running guide updates its current step; with none running, the first
-	/// incomplete guide whose conditions all pass starts.
+	/// Runs each frame on the main screen: the running guide updates its current step; with none
+	/// running and the user in control, the first incomplete guide whose conditions all pass starts.
 	/// </summary>
 	public void UpdateGuideStepStatus()
 	{
+		if (!IsOnMainScreen())
+		{
+			return;
+		}
 		if (IsGuiding)
 		{
 			if (CurrentGuideData != null)
@@ -122,7 +126,7 @@ public class GuideDataHandler : DataHandler<GuideDataHandler>
 			}
 			return;
 		}
-		if (!CanTriggerGuide())
+		if (Global.Instance.DontTriggerGuide)
 		{
 			return;
 		}

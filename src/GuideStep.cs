@@ -34,9 +34,13 @@ public class GuideStep
 		StepProcess();
 	}
 
+	/// <summary>
+	/// The step is done or dropped: it stops and leaves every notification it listens to.
+	/// </summary>
 	public void Stop()
 	{
 		_running = false;
+		NotificationCenter.Default.RemoveRegister(this);
 	}
 
 	public void UpdateStatus()
@@ -52,13 +56,9 @@ public class GuideStep
 		_running = false;
 	}
 
-	/// <summary>
-	/// The guide is dropped: the step stops and leaves every notification it listens to.
-	/// </summary>
 	public void ClearGuideData()
 	{
 		Stop();
-		NotificationCenter.Default.RemoveRegister(this);
 	}
 
 	public virtual void StepProcess()

@@ -5,9 +5,7 @@ using UnityEngine;
 public class TouchGuideStep : NPCGuideStep {
 
     public TouchGuideStep() {
-        // Registered in the constructor and never removed in the code shown, so these handlers
-        // stay attached beyond the step's own run. That is why CheckCanStepEnd checks GuideConfig
-        // first.
+        // Registered in the constructor; GuideStep.Stop removes them once the step stops.
         NotificationCenter.Default.Register("GuideStepInTouchBlockButtonNotification", this, (msg) => {
             CheckCanStepEnd();
         });

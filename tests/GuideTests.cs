@@ -64,6 +64,28 @@ public class GuideTests
 		Assert.DoesNotContain(WelcomeText, second);
 	}
 
+	[Fact]
+	public void RestartFromTheTestWindowStartsTheGuideAgainOnTheNewMainScreen()
+	{
+		string output = GameFixture.RunHost(FreshDataPath(), "wait 15", "tap touchGuideNode", "wait 1", "tap testButton", "wait 1", "tap 重启游戏", "wait 16", "tree", "quit");
+		Assert.DoesNotContain("Exception", output);
+		string screen = output.Substring(output.LastIndexOf("EducationAdapterNode ["));
+		Assert.Contains(WelcomeText, screen);
+		Assert.DoesNotContain("TestMainNode", screen);
+	}
+
+	[Fact]
+	public void GuideRunningWhenTheAppComesBackAfterAnHourShowsOnTheNewMainScreen()
+	{
+		string output = GameFixture.RunHost(FreshDataPath(), "wait 15", "pause", "wait 3700", "resume", "wait 15", "tree", "tap settingBtn", "wait 2", "tree", "quit");
+		Assert.DoesNotContain("Exception", output);
+		string[] screens = output.Split("EducationAdapterNode [");
+		Assert.Equal(3, screens.Length);
+		Assert.Contains(SettingsText, screens[1]);
+		Assert.DoesNotContain("GuideNodeLayer", screens[2]);
+		Assert.Contains("SettingMainNode", screens[2]);
+	}
+
 	public class NeverTrigger : GuideTrigger
 	{
 		public static int Resets;
