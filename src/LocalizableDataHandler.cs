@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
+using FairyGUI;
+using FairyGUI.Utils;
 
 /// <summary>
 /// The localized strings: the offered languages come from res/config/languages.json, the
@@ -9,7 +12,6 @@ public class LocalizableDataHandler : ConfigHandler<LocalizableDataHandler>
 {
 	private List<LocalizableConfig> _languages;
 	private Dictionary<string, object> _strings;
-	private string _language;
 
 	public LocalizableDataHandler()
 	{
@@ -58,19 +60,16 @@ public class LocalizableDataHandler : ConfigHandler<LocalizableDataHandler>
 	/// </summary>
 	public void ReloadCurrentLocalizable()
 	{
-		_language = Common.GetCurrentLanguage();
-		_strings = FileUtils.LoadJson("Localizable/" + Common.GetLocalizedFileName(_language)) as Dictionary<string, object>;
+		_strings = FileUtils.LoadJson("Localizable/" + Common.GetCurrentLocalizedFileName()) as Dictionary<string, object>;
 	}
 
 	/// <summary>
-	/// The views take their texts from the same strings: they are read again when the current
-	/// language is not the one loaded.
+	/// The views take their texts from FairyGUI's strings source,
+	/// res/Localizable/LocalizableXML-&lt;code&gt;.xml; a language without one keeps the views' own.
 	/// </summary>
 	public void ReloadFairyLocalizable()
 	{
-		if (_strings == null || _language != Common.GetCurrentLanguage())
-		{
-			ReloadCurrentLocalizable();
-		}
+		string file = FileUtils.ResPath("Localizable/" + Common.GetLocalizedFileNameWithXML());
+		UIPackage.SetStringsSource(new XML(File.Exists(file) ? File.ReadAllText(file) : "<resources/>"));
 	}
 }

@@ -82,6 +82,25 @@ public class CollectTests
 	}
 
 	[Fact]
+	public void RemovingTheCollectAnimationHidesItsLayersUntilTheNextCollect()
+	{
+		Global.Instance.RemoveGetItemAni();
+		string tree = _game.Tree();
+		string locus = tree.Substring(tree.IndexOf("LocusAnimationNode [LocusAnimationNode]"));
+		Assert.Contains("{status=remove}", locus);
+		Assert.DoesNotContain("AnimationNode [GComponent]", locus);
+		Assert.DoesNotContain("oreEffectNode", locus);
+
+		Global.Instance.CollectObjectsAnimation(new List<ObjectKeyCount>(), new Vector2(500, 900), new Vector2(100, 80));
+		tree = _game.Tree();
+		locus = tree.Substring(tree.IndexOf("LocusAnimationNode [LocusAnimationNode]"));
+		foreach (string layer in new[] { "locusAnimationNode", "resourceAnimationNode", "oreAnimationNode", "oreEffectNode" })
+		{
+			Assert.Contains(layer + " [GComponent]", locus);
+		}
+	}
+
+	[Fact]
 	public void ScreenshotReachesItsCallbackWithATextureOfTheObjectsSize()
 	{
 		GObject node = GRoot.inst.GetChild("LocusAnimationNode");

@@ -106,6 +106,24 @@ public class SettingsTests
 	}
 
 	[Fact]
+	public void TheViewsTextsFollowTheChosenLanguageAndItsStringsFile()
+	{
+		string dataPath = Path.Combine(Path.GetTempPath(), "settings-language-" + Guid.NewGuid().ToString("N"));
+		string chinese = GameFixture.RunHost(dataPath, "wait 15", "tap settingBtn", "wait 1", "tap languageBtn", "wait 0.2", "tap zh_CN", "wait 2", "tap settingBtn", "wait 1", "tap restireBtn", "wait 1", "tree", "quit");
+		Assert.Contains("languageLabel [GTextField] \"语言\"", chinese);
+		Assert.Contains("cancelSubscriptionBtn [RestoreButton] \"取消订阅\"", chinese);
+		Assert.Contains("confirmButton [AlertConfirmButton] \"确定\"", chinese);
+		Assert.DoesNotContain("\"Music\"", chinese);
+
+		string restarted = GameFixture.RunHost(dataPath, "wait 15", "tree", "tap settingBtn", "wait 1", "tap languageBtn", "wait 0.2", "tap en", "wait 2", "tap settingBtn", "wait 1", "tree", "quit");
+		string[] screens = restarted.Split("EducationAdapterNode [");
+		Assert.Contains("testButton [GButton] \"测试\"", screens[1]);
+		Assert.Contains("languageLabel [GTextField] \"Language\"", screens[2]);
+		Assert.Contains("musicBtn [MusicComboBoxButton] \"Music\"", screens[2]);
+		Assert.Contains("testButton [GButton] \"Test\"", screens[2]);
+	}
+
+	[Fact]
 	public void RestoreShowsTheUnsubscribedAlertWhileUnpaid()
 	{
 		OpenSettings();

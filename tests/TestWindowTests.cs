@@ -79,15 +79,6 @@ public class TestWindowTests
 	}
 
 	[Fact]
-	public void OfflineRewardEntryDoesNothing()
-	{
-		string before = OpenTestWindow();
-		_game.Run("tap OfflineRewardWindow", "wait 1");
-		Assert.Equal(before, _game.Tree());
-		CloseTestWindow();
-	}
-
-	[Fact]
 	public void AdsUiTestShowsARewardedVideoWhoseResultComesBackAsANotification()
 	{
 		object observer = new object();

@@ -12,6 +12,7 @@ namespace FairyGUI
 	public class UIPackage
 	{
 		static readonly List<UIPackage> _packages = new List<UIPackage>();
+		static readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
 		readonly Dictionary<string, PackageItem> _itemsById = new Dictionary<string, PackageItem>();
 		readonly Dictionary<string, PackageItem> _itemsByName = new Dictionary<string, PackageItem>();
 
@@ -53,6 +54,18 @@ namespace FairyGUI
 			pkg = new UIPackage(XDocument.Load(file).Root);
 			_packages.Add(pkg);
 			return pkg;
+		}
+
+		// The views' texts in the current language, FairyGUI's strings file:
+		// <resources><string name="<component id>-<child name>">text</string>...</resources>.
+		// Objects created afterwards take them in place of their views' own texts.
+		public static void SetStringsSource(XML source)
+		{
+			_strings.Clear();
+			foreach (XElement e in source._element.Elements("string"))
+			{
+				_strings[e.Attribute("name").Value] = e.Value;
+			}
 		}
 
 		public static void RemovePackage(string packageIdOrName)
@@ -206,7 +219,7 @@ namespace FairyGUI
 				}
 				foreach (KeyValuePair<GObject, XElement> pair in made)
 				{
-					SetupAfterAdd(com, pair.Key, pair.Value);
+					SetupAfterAdd(com, item, pair.Key, pair.Value);
 				}
 			}
 			foreach (XElement r in e.Elements("relation"))
@@ -305,12 +318,13 @@ namespace FairyGUI
 			}
 		}
 
-		void SetupAfterAdd(GComponent com, GObject child, XElement ce)
+		void SetupAfterAdd(GComponent com, PackageItem item, GObject child, XElement ce)
 		{
 			string v = Attr(ce, "text") ?? Attr(ce, "title");
 			if (v != null)
 			{
-				child.text = v;
+				string translated;
+				child.text = _strings.TryGetValue(item.id + "-" + child.name, out translated) ? translated : v;
 			}
 			v = Attr(ce, "icon");
 			if (v != null)

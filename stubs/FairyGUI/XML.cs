@@ -5,11 +5,15 @@ namespace FairyGUI.Utils
 {
 	public class XML
 	{
-		readonly XElement _element;
+		internal readonly XElement _element;
 
 		internal XML(XElement element)
 		{
 			_element = element;
+		}
+
+		public XML(string text) : this(XElement.Parse(text))
+		{
 		}
 
 		public string name
