@@ -26,6 +26,8 @@ public class AdTestModelData : AdModelData
         //移除调度
         Timers.inst.Remove(this.RequestVideoAdResultSuccess);
         Timers.inst.Remove(this.PlayAdFinished);
+        Timers.inst.Remove(this.RequestVideoAdResultFailed);
+        Timers.inst.Remove(this.RequestVideoAd);
     }
 
     public override void InitData()

@@ -473,12 +473,15 @@ public sealed class Common
         string path = null;
         string strRes = null;
 
-        path = "jar:file://" + Application.dataPath + "/!assets/" + relativeURL;
+        path = Application.streamingAssetsPath + "/" + relativeURL;
         if (path != null)
         {
             if (path.Contains("://"))
             {
-                strRes = System.IO.File.ReadAllText(path);
+                // A URL (on Android the streaming assets are inside the apk) is read through WWW.
+                WWW www = new WWW(path);
+                while (!www.isDone) { }
+                strRes = www.text;
             }
             else
             {

@@ -243,10 +243,11 @@ public class Global
 
 		this.CreateAvatarDirectory ();
 
+#if UNITY_ANDROID && !UNITY_EDITOR
 		CommonConfig.Device = "ANDROID";
 
-		// Calls into Android Java. This runs only on Android, where the Device value below is also
-		// fixed.
+		// Calls into Android Java, so this and the Device value above are built only for an Android
+		// device.
 		using (AndroidJavaClass locale = new AndroidJavaClass("java.util.Locale")) {
 			using (var localeObj = locale.CallStatic<AndroidJavaObject> ("getDefault")) {
 				string country = localeObj.Call<string>("getISO3Country");
@@ -280,6 +281,7 @@ public class Global
 
 			}
 		}
+#endif
 
         Common.PropertyTestLog("Profile Global CommonConfig ");
         //获取多国语言

@@ -108,15 +108,15 @@ public class SettingWindow : PopupWindow<SettingMainNode>
         this.CanAppQuit = true;
         this.mainNode.adapterNode.fullScreenCloseButton.touchable = true;
         this.mainNode.adapterNode.closeButton.touchable = true;
-        // Both submit and focus loss save the name, so one edit may be validated and saved twice.
+        // Both submit and focus loss save the name; the second finds it already saved.
         ModifiedName(this.mainNode.adapterNode.mainNode.userNameNode.userNameLabel.text);
     }
 
     private void ModifiedName(string name)
     {
         // Empty input is ignored silently and the label keeps the typed text until the next
-        // reload.
-        if (name == null || name == string.Empty) return;
+        // reload; the name already saved (an edit's second save, or a rejected name put back) too.
+        if (name == null || name == string.Empty || name == DataHandler<UserBaseDataHandler>.Instance.GameBaseUserData.restaurantName) return;
 
         bool isContain = BadWordManager.Contains(name);
         if (isContain)

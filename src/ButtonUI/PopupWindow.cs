@@ -291,9 +291,10 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 		var animation = FairyGUIAction.CreateSequence(this)
 					.AppendInterval(0.5f / 3)
 					.AppendCallback(() => {
-						// The modal layer fades with the window so the dimming does not vanish
-						// abruptly when the window closes.
-						GRoot.inst.modalLayer.TweenFade(0f, 0.5f / 3);
+						// The modal layer fades with the window to the alpha of the window left
+						// beneath it, or out when none is left, so the dimming does not vanish abruptly.
+						IPopupWindow below = PopupManager.Instance.GetSecondWindow();
+						GRoot.inst.modalLayer.TweenFade(below != null ? below.BackgroundAlpha : 0f, 0.5f / 3);
 						TweenFade(0f, 0.5f / 3);
 					})
 						.Append(this.DoTweenScale(new Vector2(0.35f, 0.35f), 0.5f / 3, true))

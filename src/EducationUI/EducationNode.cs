@@ -244,7 +244,7 @@ namespace EducationUI
 			this.onRemovedFromStage.Remove(RemovedFromStage);
 			Global.Instance.OnFocus -= OnApplicationFocus;
 			
-			Instance = null;
+			if (Instance == this) Instance = null;
 			
 			Debug.Log("EducationNode OnDestroy");
 		}
@@ -331,7 +331,7 @@ namespace EducationUI
 			node.playAni.Play(new PlayCompleteCallback(()=>
 			{
 				// The node may already be gone when the animation completes.
-				if (node.parent.displayObject != null && node.displayObject !=null)
+				if (node.parent != null && node.displayObject !=null)
 				{
 					GRoot.inst.RemoveChild(node, true);
 				}

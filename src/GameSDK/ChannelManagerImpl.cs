@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Facebook.Unity;
 using Firebase;
 using Firebase.Analytics;
@@ -352,9 +353,9 @@ namespace GameSDK
             Dictionary<string, string> eventValue = new Dictionary<string, string>();
             eventValue.Add("af_content_id", data.storeProductID);
             eventValue.Add("af_receipt_id", data.transactionID);
-            // "#.00" always writes two decimals using the current culture's separator, e.g. 4.99
-            // becomes "4.99" and 10 becomes "10.00".
-            eventValue.Add("af_revenue", data.price.ToString("#.00"));
+            // Two decimals with a point whatever the device's culture, e.g. 4.99 becomes "4.99", 10
+            // becomes "10.00" and 0.99 becomes "0.99".
+            eventValue.Add("af_revenue", data.price.ToString("0.00", CultureInfo.InvariantCulture));
             eventValue.Add("af_currency", data.currency);
             AppsFlyer.trackRichEvent(eventName, eventValue);
 
@@ -372,7 +373,7 @@ namespace GameSDK
             string eventName = "af_subscribe";
             Dictionary<string, string> eventValue = new Dictionary<string, string>();
             eventValue.Add("af_customer_user_id", userId);
-            eventValue.Add("af_revenue", data.price.ToString("#.00"));
+            eventValue.Add("af_revenue", data.price.ToString("0.00", CultureInfo.InvariantCulture));
             eventValue.Add("af_currency", data.currency);
             eventValue.Add("af_level", ObjectConvert.toString(level));
             eventValue.Add("af_is_free_trial", ObjectConvert.toString(isFreeTrial));
@@ -381,7 +382,7 @@ namespace GameSDK
             // number.
             FirebaseAnalytics.LogEvent( "af_subscribe",
                 new Parameter("af_customer_user_id", userId),
-                new Parameter(FirebaseAnalytics.ParameterValue, data.price.ToString("#.00")),
+                new Parameter(FirebaseAnalytics.ParameterValue, data.price.ToString("0.00", CultureInfo.InvariantCulture)),
                 new Parameter(FirebaseAnalytics.ParameterCurrency, data.currency),
                 new Parameter(FirebaseAnalytics.ParameterLevel, level),
                 new Parameter("af_is_free_trial", ObjectConvert.toString(isFreeTrial)));

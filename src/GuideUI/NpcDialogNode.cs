@@ -53,6 +53,7 @@ namespace GuideUI
 			showInAni.Stop();
 			showOutAni.Stop();
 			aniStatus.selectedIndex = 1;
+			_isShowIn = false;
 
 		}
 

@@ -32,6 +32,12 @@ namespace UnityEngine
 			get { return AppContext.BaseDirectory.TrimEnd('/', '\\'); }
 		}
 
+		/// <summary>As in the editor: &lt;dataPath&gt;/StreamingAssets, a plain folder path.</summary>
+		public static string streamingAssetsPath
+		{
+			get { return dataPath + "/StreamingAssets"; }
+		}
+
 		/// <summary>The env var UNITY_SYSTEM_LANGUAGE (a SystemLanguage name), else English.</summary>
 		public static SystemLanguage systemLanguage
 		{
