@@ -29,15 +29,15 @@ public class SkillManager
 	}
 
 	/// <summary>
-	/// Starts, under tag, every skill whose trigger is t. One already running under the tag is
+	/// Starts, under tag, every skill with that trigger. One already running under the tag is
 	/// restarted when needReset, else left alone. index counts runs already made (towards
 	/// times); needRemove ends the skill after its next run.
 	/// </summary>
-	public void triggerSkillInterval(string t, string tag, bool needReset, Dictionary<string, object> parameters, int index, bool needRemove)
+	public void triggerSkillInterval(string trigger, string tag, bool needReset, Dictionary<string, object> parameters, int index, bool needRemove)
 	{
 		foreach (KeyValuePair<string, SkillConfigObject> kv in _config)
 		{
-			if (kv.Value.trigger != t)
+			if (kv.Value.trigger != trigger)
 			{
 				continue;
 			}

@@ -98,7 +98,7 @@ PropertyTestLog
 UnityEngine
 .
 Transform
-original
+prefab
 =
 SingletonData
 <
@@ -135,7 +135,7 @@ Object
 .
 Instantiate
 (
-original
+prefab
 )
 .
 gameObject
@@ -225,7 +225,7 @@ configMusic
 )
 {
 bool
-muted
+musicOn
 =
 getMusicSwitchSetting
 (
@@ -234,7 +234,7 @@ getMusicSwitchSetting
 setMusicMuted
 (
 !
-muted
+musicOn
 )
 ;
 float
@@ -258,7 +258,7 @@ configSFX
 )
 {
 bool
-muted
+sfxOn
 =
 getSFXSwitchSetting
 (
@@ -267,7 +267,7 @@ getSFXSwitchSetting
 setSFXMuted
 (
 !
-muted
+sfxOn
 )
 ;
 float
@@ -342,7 +342,7 @@ return
 ;
 }
 bool
-muted
+musicOn
 =
 getMusicSwitchSetting
 (
@@ -352,9 +352,10 @@ component
 .
 musicEnabled
 =
-muted
+musicOn
 ;
-muted
+bool
+sfxOn
 =
 getSFXSwitchSetting
 (
@@ -365,7 +366,7 @@ component
 soundMuted
 =
 !
-muted
+sfxOn
 ;
 }
 public
@@ -506,7 +507,7 @@ AudioController
 .
 SetCategoryVolume
 (
-"Music"
+CategoryMusic
 ,
 volume
 )
@@ -716,7 +717,7 @@ AudioController
 .
 SetCategoryVolume
 (
-"SFX"
+CategorySFX
 ,
 volume
 )
@@ -807,7 +808,7 @@ AudioController
 .
 PauseCategory
 (
-"SFX"
+CategorySFX
 )
 ;
 }
@@ -822,7 +823,7 @@ AudioController
 .
 UnpauseCategory
 (
-"SFX"
+CategorySFX
 )
 ;
 }
@@ -856,7 +857,7 @@ AudioController
 .
 StopCategory
 (
-"SFX"
+CategorySFX
 )
 ;
 }
@@ -872,7 +873,7 @@ Common
 .
 getCustomSwitch
 (
-"GameMusicSwitch"
+kGameMusicSwitch
 )
 ;
 }
@@ -895,9 +896,9 @@ Common
 .
 getCustomValue
 (
-"GameMusicVolume"
+kGameMusicVolume
 ,
-1f
+kDefaultMusicVolume
 )
 )
 ;
@@ -914,7 +915,7 @@ Common
 .
 getCustomSwitch
 (
-"GameSFXSwitch"
+kGameSFXSwitch
 )
 ;
 }
@@ -934,9 +935,9 @@ Common
 .
 getCustomValue
 (
-"GameSFXVolume"
+kGameSFXVolume
 ,
-1f
+kDefaultSFXVolume
 )
 )
 ;
@@ -956,7 +957,7 @@ setCustomSwitch
 (
 value
 ,
-"GameMusicSwitch"
+kGameMusicSwitch
 )
 ;
 }
@@ -975,7 +976,7 @@ setCustomValue
 (
 volume
 ,
-"GameMusicVolume"
+kGameMusicVolume
 )
 ;
 }
@@ -994,7 +995,7 @@ setCustomSwitch
 (
 value
 ,
-"GameSFXSwitch"
+kGameSFXSwitch
 )
 ;
 }
@@ -1013,7 +1014,7 @@ setCustomValue
 (
 volume
 ,
-"GameSFXVolume"
+kGameSFXVolume
 )
 ;
 }

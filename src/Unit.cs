@@ -654,7 +654,7 @@ void
 triggerSkillInterval
 (
 string
-t
+trigger
 ,
 string
 tag
@@ -686,7 +686,7 @@ skillManager
 .
 triggerSkillInterval
 (
-t
+trigger
 ,
 tag
 ,

@@ -266,7 +266,7 @@ null
 &&
 animateName
 !=
-"none"
+Lowercase.None
 )
 ;
 skillsExist
@@ -339,7 +339,7 @@ List
 <
 object
 >
-list
+values
 =
 DictionaryConvert
 .
@@ -357,11 +357,11 @@ key
 ;
 if
 (
-list
+values
 !=
 null
 &&
-list
+values
 .
 Count
 >
@@ -378,7 +378,7 @@ List
 <
 string
 >
-list2
+strings
 =
 new
 System
@@ -399,7 +399,7 @@ foreach
 string
 item
 in
-list
+values
 )
 {
 if
@@ -423,7 +423,7 @@ None
 continue
 ;
 }
-list2
+strings
 .
 Add
 (
@@ -433,7 +433,7 @@ item
 }
 if
 (
-list2
+strings
 .
 Count
 >
@@ -441,7 +441,7 @@ Count
 )
 {
 return
-list2
+strings
 ;
 }
 }

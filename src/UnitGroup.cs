@@ -99,7 +99,7 @@ dictionary
 .
 Add
 (
-0
+Table
 ,
 "Table"
 )
@@ -108,7 +108,7 @@ dictionary
 .
 Add
 (
-1
+Plate
 ,
 "Plate"
 )
@@ -117,7 +117,7 @@ dictionary
 .
 Add
 (
-2
+Food
 ,
 "Food"
 )
@@ -126,7 +126,7 @@ dictionary
 .
 Add
 (
-3
+PlateFill
 ,
 "Gourmet"
 )
