@@ -68,7 +68,7 @@ height
 UnityEngine
 .
 GUIStyle
-gUIStyle
+style
 =
 new
 UnityEngine
@@ -102,7 +102,7 @@ height
 100
 )
 ;
-gUIStyle
+style
 .
 alignment
 =
@@ -112,7 +112,7 @@ TextAnchor
 .
 UpperLeft
 ;
-gUIStyle
+style
 .
 fontSize
 =
@@ -122,7 +122,7 @@ height
 /
 60
 ;
-gUIStyle
+style
 .
 normal
 .
@@ -143,7 +143,7 @@ Color
 )
 ;
 float
-num
+frameMs
 =
 deltaTime
 *
@@ -151,7 +151,7 @@ deltaTime
 ;
 // Before the first Update, deltaTime is zero and this division gives infinity.
 float
-num2
+fps
 =
 1f
 /
@@ -166,9 +166,9 @@ Format
 (
 "{0:0.0} ms ({1:0.} fps)"
 ,
-num
+frameMs
 ,
-num2
+fps
 )
 ;
 UnityEngine
@@ -181,7 +181,7 @@ position
 ,
 text
 ,
-gUIStyle
+style
 )
 ;
 }

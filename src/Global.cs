@@ -335,17 +335,17 @@ public class Global
 	{
 		Common.Log ("GRoot.inst.width " + GRoot.inst.width);
 		Common.Log ("GRoot.inst.height " + GRoot.inst.height);
-		float widthsa = 1f;
+		float widthScale = 1f;
 		if (GRootWH.x > ScreenParams.Width) {
-			widthsa = GRootWH.x / ScreenParams.Width;
+			widthScale = GRootWH.x / ScreenParams.Width;
 		}
 
-		float heightsa = 1f;
+		float heightScale = 1f;
 		if (GRootWH.y > ScreenParams.Height) {
-			heightsa = GRootWH.y / ScreenParams.Height;
+			heightScale = GRootWH.y / ScreenParams.Height;
 		}
 
-		this.FullScreenSaScale = Mathf.Max (widthsa, heightsa);
+		this.FullScreenSaScale = Mathf.Max (widthScale, heightScale);
 		Common.Log ("this.FullScreenSaScale " + this.FullScreenSaScale);
 	}
 
@@ -465,10 +465,10 @@ public class Global
 	/// <summary>
 	/// 保存分享图片
 	/// </summary>
-	/// <returns>The share price.</returns>
+	/// <returns>The saved image's path.</returns>
 	/// <param name="data">Data.</param>
 	/// <param name="name">Name.</param>
-	public string SaveSharePrice (byte[] data, string name)
+	public string SaveShareImage (byte[] data, string name)
 	{
 		// The path is returned even when the write failed, so callers should not assume the file
 		// exists.
@@ -687,7 +687,7 @@ public class Global
 	/// </summary>
 	public void CreateGuideLayerNode ()
 	{
-		if (!this.HadGuideLayer ()) {
+		if (!this.HasGuideLayer ()) {
 			this._guideLayer = GuideNodeLayer.CreateInstance ();
 			GRoot.inst.AddChild (this._guideLayer);
 			this._guideLayer.sortingOrder = ScreenParams.GuideLayerSortingOrder;
@@ -705,7 +705,7 @@ public class Global
 	/// </summary>
 	public void HiddenGuideLayerNode ()
 	{
-		if (this.HadGuideLayer ()) {
+		if (this.HasGuideLayer ()) {
 			this._guideLayer.visible = false;
 		}
 	}
@@ -716,7 +716,7 @@ public class Global
 	/// </summary>
 	public void RemoveGuideLayerNode ()
 	{
-		if (this.HadGuideLayer ()) {
+		if (this.HasGuideLayer ()) {
 			GRoot.inst.RemoveChild (this._guideLayer, true);
 			this._guideLayer = null;
 		}
@@ -727,7 +727,7 @@ public class Global
 	/// 是否存在新手的手势
 	/// </summary>
 	/// <returns><c>true</c>, if had guide layer was noded, <c>false</c> otherwise.</returns>
-	public bool HadGuideLayer ()
+	public bool HasGuideLayer ()
 	{
 		return (this._guideLayer != null);
 	}
@@ -926,9 +926,9 @@ public class Global
 	/// </summary>
 	private void NetworkLoadingHandler (NotificationMessage msg)
 	{
-		bool _isShowNetWorkLoading = msg.UserInfo.toBool (false);
+		bool show = msg.UserInfo.toBool (false);
 
-		if (_isShowNetWorkLoading) {
+		if (show) {
 			this._showLoadingCount++;
 		} else {
 			this._showLoadingCount--;

@@ -144,8 +144,7 @@ public class GuideData
         Boolean triggered = true;
         foreach (GuideTrigger curTrigger in ConditionList.ToArray)
         {
-            Boolean result = curTrigger.GuideTriggered();
-            if (result == false)
+            if (!curTrigger.GuideTriggered())
             {
                 triggered = false;
                 break;
@@ -162,7 +161,7 @@ public class GuideData
         return triggered;
     }
 
-    public Boolean CheckGuideTriggere()
+    public Boolean CheckGuideTrigger()
     {
         Boolean triggered = GuideTriggered();
         if (triggered)

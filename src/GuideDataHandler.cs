@@ -132,7 +132,7 @@ public class GuideDataHandler : DataHandler<GuideDataHandler>
 		}
 		foreach (GuideData guide in _guides)
 		{
-			if (!guide.Complete && guide.CheckGuideTriggere())
+			if (!guide.Complete && guide.CheckGuideTrigger())
 			{
 				guide.ReloadData(new Dictionary<string, object> { { "triggerCount", guide.TriggerCount + 1 } });
 				SaveGuide(guide);

@@ -23,8 +23,7 @@ public class IntersAdsManager : AdsManager<IntersAdsManager>
     {
         get
         {
-            bool hasVideoAd = base.HasVideoAd;
-            return hasVideoAd;
+            return base.HasVideoAd;
         }
     }
 

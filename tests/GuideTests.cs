@@ -114,7 +114,7 @@ public class GuideTests
 		guide.CreateCondition();
 		NeverTrigger.Resets = 0;
 
-		Assert.False(guide.CheckGuideTriggere());
+		Assert.False(guide.CheckGuideTrigger());
 		Assert.Equal(1, NeverTrigger.Resets);
 		Assert.Null(guide.GuideCurrentStep);
 		Assert.NotSame(guide, DataHandler<GuideDataHandler>.Instance.CurrentGuideData);

@@ -98,28 +98,28 @@ namespace GuideUI
 
 			npcDialogNode.npcTextNode.npcLabel.visible = !hasInput;
 
-			string statisticalText = Common.LocalizedStringForKey(text, true);
+			string dialogText = Common.LocalizedStringForKey(text, true);
 
 			// Only the "<USERNAME>" key takes the restaurant name; every other key found in the
 			// text is replaced by its dictionary value. Keys absent from the text are skipped.
 			foreach(var keyValuePair in DataHandler<GuideDataHandler>.Instance.IconDictionary)
             {
-				if(statisticalText.IndexOf(keyValuePair.Key) > -1 && keyValuePair.Key == "<USERNAME>")
+				if(dialogText.IndexOf(keyValuePair.Key) > -1 && keyValuePair.Key == "<USERNAME>")
                 {
 					
-					statisticalText = statisticalText.Replace(keyValuePair.Key, DataHandler<UserBaseDataHandler>.Instance.GameBaseUserData.restaurantName);
+					dialogText = dialogText.Replace(keyValuePair.Key, DataHandler<UserBaseDataHandler>.Instance.GameBaseUserData.restaurantName);
 
 					continue;
 				}
-				else if(statisticalText.IndexOf(keyValuePair.Key) > -1)
+				else if(dialogText.IndexOf(keyValuePair.Key) > -1)
 				{
-					statisticalText = statisticalText.Replace(keyValuePair.Key, ObjectConvert.toString(keyValuePair.Value, null));
+					dialogText = dialogText.Replace(keyValuePair.Key, ObjectConvert.toString(keyValuePair.Value, null));
 
 					continue;
 				}
             }
 
-			npcDialogNode.npcTextNode.npcLabel.text = statisticalText;
+			npcDialogNode.npcTextNode.npcLabel.text = dialogText;
 		}
 
 		public void NPCDialogAnimationPrepare(string location)
@@ -131,25 +131,25 @@ namespace GuideUI
         /// An unknown type plays no direction animation, but the flags are still set and the
         /// gesture animation still runs.
         /// </summary>
-        public void PlayGesturesNode(string type = "left", bool hadGestures = true, bool hadEffect = false)
+        public void PlayGesturesNode(string type = GesturesTypeString.Left, bool hadGestures = true, bool hadEffect = false)
         {
-            if(type == "left")
+            if(type == GesturesTypeString.Left)
             {
                 guideGesture.PlayLeftAnimation();
             }
-            else if(type == "right")
+            else if(type == GesturesTypeString.Right)
             {
                 guideGesture.PlayRightAnimation();
             }
-            else if (type == "top")
+            else if (type == GesturesTypeString.Top)
             {
                 guideGesture.PlayTopAnimation();
             }
-            else if (type == "down")
+            else if (type == GesturesTypeString.Down)
             {
                 guideGesture.PlayDownAnimation();
             }
-            else if (type == "leftOblique")
+            else if (type == GesturesTypeString.LeftOblique)
             {
                 guideGesture.PlayLeftObliqueAnimation();
             }
@@ -206,12 +206,12 @@ namespace GuideUI
 			window.size = rect.size;
 			window.xy = new Vector2(rect.position.x + xOffset, rect.position.y + yOffset); ;
 
-			Vector2 bgWindowSize = bgAreaObj.parent.TransformPoint(bgAreaObj.xy, bgGuideNode);
+			Vector2 bgWindowPos = bgAreaObj.parent.TransformPoint(bgAreaObj.xy, bgGuideNode);
             if (!bgAreaObj.pivotAsAnchor)
             {
 				// Without pivot anchoring, the half-size offset moves the point from the top-left
 				// corner to the centre of the area.
-				bgWindowSize += bgAreaObj.size * 0.5f;
+				bgWindowPos += bgAreaObj.size * 0.5f;
 
 			}
 
@@ -219,7 +219,7 @@ namespace GuideUI
             {
                 GObject node = bgGuideNode.window;
 				node.size = bgAreaObj.size;
-				node.xy = bgWindowSize;
+				node.xy = bgWindowPos;
 			}
 			else
             {
@@ -229,7 +229,7 @@ namespace GuideUI
 				// then moves and grows to the area over one second.
 				node.size = new Vector2(bgGuideNode.size.y, bgGuideNode.size.y);
 				node.xy = new Vector2(bgGuideNode.size.x / 2, bgGuideNode.size.y / 2);
-				node.TweenMove(bgWindowSize, 1.0f);
+				node.TweenMove(bgWindowPos, 1.0f);
 				node.TweenResize(bgAreaObj.size, 1.0f).OnComplete((GTweener tweener) => {
 					touchGuideNode.visible = true;
 					// The touch window is enabled only while the tween runs and is turned off
@@ -358,10 +358,10 @@ namespace GuideUI
 			guideGesture.gesturesNode.aniStatus.selectedIndex = 0;
 			this.guideGesture.MoveEffectEvent();
 
-			var sequeue = FairyGUIAction.CreateSequence(this.guideGesture, true);
-            sequeue.Append(GObjectConvert.DoTweenMove(this.guideGesture, destinationXY, 1.5f, true));
+			var sequence = FairyGUIAction.CreateSequence(this.guideGesture, true);
+            sequence.Append(GObjectConvert.DoTweenMove(this.guideGesture, destinationXY, 1.5f, true));
 
-			sequeue.AppendCallback(
+			sequence.AppendCallback(
 				()=> {
                     this.guideGesture.xy = originXY;
 					this.guideGesture.MoveEffectEvent();
@@ -369,7 +369,7 @@ namespace GuideUI
 			);
 			// A loop count of -1 repeats without end; SetBackgroundVisible stops it through
 			// stopAllActions.
-			sequeue.SetLoops(-1);
+			sequence.SetLoops(-1);
 		}
 
 		public void RunGuideGestureAnimation()

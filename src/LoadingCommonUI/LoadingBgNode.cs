@@ -17,8 +17,7 @@ namespace LoadingCommonUI
 		
 		public static LoadingBgNode CreateInstance()
 		{
-			// The cast depends on a registration for LoadingBgNode's URL made before this call;
-			// none of the binders shown here registers it.
+			// The cast depends on LoadingCommonUIBinder.BindAll having registered LoadingBgNode's URL.
 			return (LoadingBgNode)UIPackage.CreateObject("LoadingCommonUI", "LoadingBgNode");
 		}
 
