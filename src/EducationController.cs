@@ -322,7 +322,7 @@ awakeTrashMan
 UnityEngine
 .
 Transform
-original
+prefab
 =
 SingletonData
 <
@@ -344,11 +344,11 @@ Transform
 UnityEngine
 .
 GameObject
-gameObject
+trashManObject
 =
 Instantiate
 (
-original
+prefab
 )
 .
 gameObject
@@ -356,7 +356,7 @@ gameObject
 TrashMan
 component
 =
-gameObject
+trashManObject
 .
 GetComponent
 <

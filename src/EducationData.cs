@@ -159,9 +159,9 @@ public class EducationData
     /// Saves every registered module, not only the dirty ones, and then forgets the pending set.
     /// </summary>
     private void saveCacheData() {
-        Dictionary<string, IDataHandler> list = ConfigHandler<ModuleManager>.Instance.moduleDatas;
+        Dictionary<string, IDataHandler> moduleDatas = ConfigHandler<ModuleManager>.Instance.moduleDatas;
 
-        foreach (var kv in list) {
+        foreach (var kv in moduleDatas) {
             kv.Value.SaveCacheData();
         }
         _saveCacheCounts.Clear();
@@ -235,7 +235,7 @@ public class EducationData
         get {
             // Throws KeyNotFoundException unless an entry with the key "speedup" has been added to
             // _multipleDatas.
-            return _multipleDatas["speedup"];
+            return _multipleDatas[EduModule.Speedup];
         }
     }
 
@@ -341,7 +341,7 @@ public class EducationData
     }
 
     public void saveResource(int id) {
-        addCacheData("resource");
+        addCacheData(EduModule.Resource);
         // Invoked without a null check, so at least one changeResourceEvent subscriber must be
         // attached, and it must not be called after stop.
         _changeResourceEvent(id);
@@ -374,10 +374,10 @@ public class EducationData
 
     //-------- Reward
     public void claimRewardId(int rewardId) {
-        claimRewardIdByParamters(rewardId, ClaimRewardParameters.Default);
+        claimRewardIdByParameters(rewardId, ClaimRewardParameters.Default);
     }
 
-    public void claimRewardIdByParamters(int rewardId, ClaimRewardParameters parameters) {
+    public void claimRewardIdByParameters(int rewardId, ClaimRewardParameters parameters) {
         claimRewardListByParameters(ConfigHandler<RewardDataHandler>.Instance.GetRewardList(rewardId), parameters);
     }
     public void claimRewardList(List<ObjectKeyCount> list) {
@@ -464,7 +464,7 @@ public class EducationData
     }
 
     private void saveUser() {
-        this.addCacheData("user");
+        this.addCacheData(EduModule.User);
         
         // Has no null check. A changeUserDataEvent subscriber is required, the same as for
         // resources.
@@ -473,7 +473,7 @@ public class EducationData
 
     private void onChangeLevelEvent(int level) {
         DataHandler<UnlockSystemDataHandler>.Instance.checkUnlockSystemByLevel(level);
-        this.addCacheData("unlockSystem");
+        this.addCacheData(EduModule.UnlockSystem);
     }
 
     public void onChangeLevelEventByUI() {

@@ -188,8 +188,8 @@ namespace EducationUI
 				string key = "RegisterNotifcation";
 				// The user-defaults flag makes Register run once per install; HandleLogin runs on
 				// every first-login stage entry.
-				bool isLogin =Common.BoolFromUserDefaults(key);
-				if (!isLogin)
+				bool registered =Common.BoolFromUserDefaults(key);
+				if (!registered)
 				{
 					SingletonData<NotificationManager>.Instance.Register();
 					Common.SetBoolToUserDefaults(true, key);
@@ -303,9 +303,9 @@ namespace EducationUI
 				return;
 			}
 
-			string file = "ServerErrorKey" + ObjectConvert.toInt(errorCode);
+			string errorKey = "ServerErrorKey" + ObjectConvert.toInt(errorCode);
 			
-			showNoticeInformationNodeByString(Common.LocalizedStringForKey(file), post);
+			showNoticeInformationNodeByString(Common.LocalizedStringForKey(errorKey), post);
 		}
 		
 		public void showNoticeInformationNodeByString(string title, bool post = false)
@@ -586,27 +586,27 @@ namespace EducationUI
 		
 		public void updateOutputUI()
 		{
-			addUpdateUI(1);
+			addUpdateUI(EduUI.Output);
 		}
 		
 		public void updateResourceGoldUI()
 		{
-			addUpdateUI(2);
+			addUpdateUI(EduUI.ResourceGold);
 		}
 		
 		public void updateResourceGemUI()
 		{
-			addUpdateUI(3);
+			addUpdateUI(EduUI.ResourceGem);
 		}
 		
 		public void updateLvUI()
 		{
-			addUpdateUI(5);
+			addUpdateUI(EduUI.Lv);
 		}
 
 		public void updateUserNameUI()
 		{
-			addUpdateUI(11);
+			addUpdateUI(EduUI.ReloadName);
 		}
 
 		public UnitManager unitMgr { get; private set; }
