@@ -26,7 +26,7 @@ public class LoadingWindow : Window
     BaseUISource _uiSource;
 
     bool _canClose;
-    string _closeName;
+    string _loadedSceneName;
     bool _isIPhoneX;
 
     public LoadingWindow() : base()
@@ -81,7 +81,7 @@ public class LoadingWindow : Window
         NotificationCenter.Default.Register(LoadingCloseWindowNotification, this, (NotificationMessage message) => {
             // Both the load and the notification are required, in either order; the name check
             // ignores loads of other scenes, such as an intermediate one.
-            if (this._canClose && this._closeName != null && this._closeName == ObjectConvert.toString(this._sceneName))
+            if (this._canClose && this._loadedSceneName != null && this._loadedSceneName == ObjectConvert.toString(this._sceneName))
             {
                 this.ClosePopupWindow();
             }
@@ -106,7 +106,7 @@ public class LoadingWindow : Window
         SceneName sceneName = (SceneName)scene.buildIndex;
         Debug.LogFormat("SceneLoaded buildIndex {0} mode {1}", sceneName, mode);
         this._canClose = true;
-        this._closeName = ObjectConvert.toString(sceneName);
+        this._loadedSceneName = ObjectConvert.toString(sceneName);
     }
 
 	void OnSceneUnloaded(Scene scene)

@@ -23,9 +23,6 @@ OnDestroy
 {
 if
 (
-(
-object
-)
 EducationUI
 .
 EducationNode

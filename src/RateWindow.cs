@@ -35,14 +35,14 @@ public class RateWindow : PopupWindow<RateMainNode>
     {
 		// Index is zero-based; ratings 1 to 3 open the feedback alert, and 4 or higher opens the
 		// store review page.
-		var selectedIndex = this.mainNode.adapterNode.mainNode.status.selectedIndex + 1;
-		if(selectedIndex < 4 && selectedIndex > 0)
+		var rating = this.mainNode.adapterNode.mainNode.status.selectedIndex + 1;
+		if(rating < 4 && rating > 0)
         {
 			string rateFeedbackTitle = Common.LocalizedStringForKey("rateFeedbackTitle", true);
 			string rateFeedbackContent = Common.LocalizedStringForKey("rateFeedbackContent", true);
 			string okTitle = Common.LocalizedStringForKey("OkTitle", true);
-			SimpleAlertWindow sWindow = new SimpleAlertWindow(rateFeedbackTitle, rateFeedbackContent, SimpleAlertWindowType.ConfirmBtn, gotoFeedback, null, okTitle);
-			PopupManager.Instance.ShowWindow(sWindow);
+			SimpleAlertWindow feedbackAlert = new SimpleAlertWindow(rateFeedbackTitle, rateFeedbackContent, SimpleAlertWindowType.ConfirmBtn, gotoFeedback, null, okTitle);
+			PopupManager.Instance.ShowWindow(feedbackAlert);
 		}else
         {
 			Application.OpenURL(CommonConfig.GetReviewUrl());

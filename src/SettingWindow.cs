@@ -39,16 +39,16 @@ public class SettingWindow : PopupWindow<SettingMainNode>
         // Stays 0 when the current language is not in the list, so the first entry is shown as
         // selected.
         int selectedIndex = 0;
-        int temp = 0;
+        int index = 0;
         foreach (LocalizableConfig config in _languageList)
         {
             titleList.Add(Common.LocalizedStringForKey(config.Title, true));
             fileNameList.Add(config.FileName);
             if(config.FileName == currentLanguage)
             {
-                selectedIndex = temp;
+                selectedIndex = index;
             }
-            temp++;
+            index++;
         }
         // items and values are built in the same loop, so index i of each refers to the same
         // language.
@@ -118,8 +118,7 @@ public class SettingWindow : PopupWindow<SettingMainNode>
         // reload; the name already saved (an edit's second save, or a rejected name put back) too.
         if (name == null || name == string.Empty || name == DataHandler<UserBaseDataHandler>.Instance.GameBaseUserData.restaurantName) return;
 
-        bool isContain = BadWordManager.Contains(name);
-        if (isContain)
+        if (BadWordManager.Contains(name))
         {
             ReloadNameView();
 			EducationUI.EducationNode.Instance.showNoticeInformationNodeByErrorCode(ServerErrorCode.ILLEGAL_NAME, false);
@@ -169,8 +168,8 @@ public class SettingWindow : PopupWindow<SettingMainNode>
 
     void MusicBtnEvent()
     {
-        bool setting = SoundManager.getMusicSwitchSetting();
-        SoundManager.setMusicSwitchSetting(!setting);
+        bool wasOn = SoundManager.getMusicSwitchSetting();
+        SoundManager.setMusicSwitchSetting(!wasOn);
         SoundManager.configMusic();
         ReloadGameVoiceView();
         SoundManager.replayMusicAfterSetting("EducationBGM");
@@ -178,12 +177,12 @@ public class SettingWindow : PopupWindow<SettingMainNode>
 
     void SoundEffectBtnEvent()
     {
-        bool setting = SoundManager.getSFXSwitchSetting();
-        SoundManager.setSFXSwitchSetting(!setting);
+        bool wasOn = SoundManager.getSFXSwitchSetting();
+        SoundManager.setSFXSwitchSetting(!wasOn);
         SoundManager.configSFX();
-        // setting holds the old value, so sound turning off disables FairyGUI UI sounds and
+        // wasOn holds the old value, so sound turning off disables FairyGUI UI sounds and
         // turning on enables them.
-        if (setting == true)
+        if (wasOn == true)
         {
             GRoot.inst.DisableSound();
         }

@@ -10,17 +10,17 @@ public class ShareScreenshotsTextHelper
 
     }
 
-    static public void Screenshots(GObject dObject, Action<Texture2D> callback)
+    static public void Screenshots(GObject target, Action<Texture2D> callback)
     {
-        ShareScreenshotsBehaviour item = GetOrCreateItem();
+        ShareScreenshotsBehaviour item = AddScreenshotBehaviour();
         if (item == null)
         {
             return;
         }
-        item.screenshots(dObject, callback);
+        item.screenshots(target, callback);
     }
 
-    static private ShareScreenshotsBehaviour GetOrCreateItem()
+    static private ShareScreenshotsBehaviour AddScreenshotBehaviour()
     {
         GameObject gameObject = Global.Instance.gameObject;
         if (gameObject == null)
@@ -28,28 +28,27 @@ public class ShareScreenshotsTextHelper
             return null;
         }
         // Adds a fresh component per call; it removes itself when done.
-        ShareScreenshotsBehaviour item = gameObject.AddComponent<ShareScreenshotsBehaviour>();
-        return item;
+        return gameObject.AddComponent<ShareScreenshotsBehaviour>();
     }
 }
 
 public class ShareScreenshotsBehaviour : MonoBehaviour
 {
-    private GObject _Object;
+    private GObject _target;
 	private Action<Texture2D> _callback;
 
-    public void screenshots(GObject dObject, Action<Texture2D> callback)
+    public void screenshots(GObject target, Action<Texture2D> callback)
     {
-        _Object = dObject;  
+        _target = target;  
 		_callback = callback;
         StartCoroutine("startScreenshots");
     }
 
     IEnumerator startScreenshots()
     {
-        if (_Object != null && _Object.displayObject != null && !_Object.isDisposed)
+        if (_target != null && _target.displayObject != null && !_target.isDisposed)
         {
-            DisplayObject dObject = _Object.displayObject;
+            DisplayObject dObject = _target.displayObject;
 
 			// Painting mode renders the object into a texture ready after one frame; the same flag
 			// is passed when leaving.

@@ -61,14 +61,14 @@ namespace LoadingUI
             Global.Instance.OnPause += OnApplicationPause;
 
 
-			DataHandler<UserBaseDataHandler>.Instance.LoginEndEvent += this.LoginEndEvent;
+			DataHandler<UserBaseDataHandler>.Instance.LoginEndEvent += this.OnLoginEnd;
         }
 
 		/// <summary>
 		/// Login finishes through this event; it only moves the flow on while the current step is
 		/// the login step.
 		/// </summary>
-		private void LoginEndEvent()
+		private void OnLoginEnd()
         {
             if(_loadingStep == LoadingStep.StepLogin){
                 StepComplete();
@@ -77,7 +77,7 @@ namespace LoadingUI
 
 		void onGObjectDestroy()
 		{
-			DataHandler<UserBaseDataHandler>.Instance.LoginEndEvent -= this.LoginEndEvent;
+			DataHandler<UserBaseDataHandler>.Instance.LoginEndEvent -= this.OnLoginEnd;
 			Timers.inst.Remove(Update);
             Global.Instance.OnPause -= OnApplicationPause;
 		}
@@ -101,8 +101,8 @@ namespace LoadingUI
                 return;
             }
 
-            bool CheatSkipGuide = Common.BoolFromUserDefaults("SkipGuide");
-            if (!DataHandler<GuideDataHandler>.Instance.CheckAllGuideComplete() && !CheatSkipGuide)
+            bool skipGuide = Common.BoolFromUserDefaults("SkipGuide");
+            if (!DataHandler<GuideDataHandler>.Instance.CheckAllGuideComplete() && !skipGuide)
             {
                 CommonUI.SimpleAlertWindow optionWindow = new CommonUI.SimpleAlertWindow("测试跳过引导", "是否要跳过所有引导!", () => {
                     Common.SetBoolToUserDefaults(true, "SkipGuide");
@@ -234,9 +234,9 @@ namespace LoadingUI
 
             GameObject trashManObject = UnityEngine.Object.Instantiate(trashMan).gameObject;
 
-            TrashMan trashManD = trashManObject.GetComponent<TrashMan>();
+            TrashMan trashManComponent = trashManObject.GetComponent<TrashMan>();
 
-            Common.PropertyTestLog("Profile trashMan " + trashManD);
+            Common.PropertyTestLog("Profile trashMan " + trashManComponent);
 					
 
 			SingletonData<SettingManager>.Instance.Start();

@@ -25,12 +25,12 @@ namespace SettingUI
         {
             base.RenderDropdownList();
 
-            string currentSelection = Common.GetCurrentLanguage();
+            string currentLanguage = Common.GetCurrentLanguage();
             foreach(var item in _list.GetChildren())
             {
                 var itemNode = item.asButton;
 
-                if(item.name == currentSelection){
+                if(item.name == currentLanguage){
                     itemNode.selected = true;
                 }
             }
