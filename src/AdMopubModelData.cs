@@ -42,7 +42,6 @@ public class AdMopubModelData : AdModelData
         base.InitData();
 
         string adUnitId = string.Empty;
-        string bannerId = string.Empty;
         {
             adUnitId = "YOUR_MOPUB_AD_UNIT_ID";
         }

@@ -105,9 +105,7 @@ public class AdTestModelData : AdModelData
 
     public void PlayAdFinished(object param = null)
     {
-        bool success = true;
-
-        PlayAdWithRewarded(success);
+        PlayAdWithRewarded(true);
 
         // Preloads the next simulated ad after each play.
         ScheduleRequestVideoAd();

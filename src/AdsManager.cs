@@ -128,16 +128,16 @@ public class AdsManager<T> : SingletonData<T> where T : new()
             }
         }
 
-        WeightCount();
+        ResetToDefaultType();
 
 
         ScheduleRequestVideoAd(requestDelay);
     }
 
     /// <summary>
-    /// Resets to defaultType; no weighting is applied here.
+    /// Goes back to defaultType.
     /// </summary>
-    public void WeightCount()
+    public void ResetToDefaultType()
     {
         _type = defaultType;
     }
@@ -208,7 +208,7 @@ public class AdsManager<T> : SingletonData<T> where T : new()
     //更新广告商权重配置
     private void ReloadAds(bool rewarded)
     {
-        WeightCount();
+        ResetToDefaultType();
     }
 
     public void onPause()

@@ -180,7 +180,7 @@ public sealed class Common
     /// <param name="key">Key.</param>
     public static void SetBoolToUserDefaults(bool value, string key)
     {
-        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, (object)value);
+        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, value);
     }
 
     /// <summary>
@@ -200,7 +200,7 @@ public sealed class Common
     /// <param name="key">Key.</param>
     public static void SetIntegerToUserDefaults(int value, string key)
     {
-        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, (object)value);
+        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, value);
     }
 
     /// <summary>
@@ -220,7 +220,7 @@ public sealed class Common
     /// <param name="key">Key.</param>
     public static void SetFloatToUserDefaults(float value, string key)
     {
-        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, (object)value);
+        DataHandler<UserDefaultsDataHandler>.Instance.SetUserData(key, value);
     }
 
     /// <summary>
@@ -499,8 +499,7 @@ public sealed class Common
             return false;
         }
 
-        string local_version = Application.version;
-        return compareAppVersionMore(local_version, version);
+        return compareAppVersionMore(Application.version, version);
     }
 
     /// <summary>
@@ -609,12 +608,12 @@ public sealed class Common
     /// <summary>
     /// Writes to the system clipboard through UniClipboard.
     /// </summary>
-    public static void CopyCodeToString(string str)
+    public static void CopyToClipboard(string str)
     {
         UniClipboard.SetText(str);
     }
 
-    public static string GetShearPlateString()
+    public static string GetClipboardText()
     {
         return UniClipboard.GetText();
     }

@@ -28,7 +28,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
     {
         get
         {
-			return _mainNode as GComponent;
+			return _mainNode;
         }
     }
 
@@ -195,7 +195,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 		SetScale(0.35f, 0.35f);
 		// Original y is kept because the window starts 800 below it and must end back exactly on
 		// it.
-		float moveY = y;
+		float startY = y;
 		y += 800f;
 		alpha = 0f;
 		GRoot.inst.modalLayer.alpha = 0f;
@@ -204,7 +204,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 		GRoot.inst.modalLayer.TweenFade(BackgroundAlpha, 0.5f / 3).SetDelay(0.5f / 3);
 		TweenFade(1f, 0.5f / 3).SetDelay(0.5f / 3);
         TweenScale(new Vector2(1.03f, 1.03f), 0.5f / 3).SetDelay(0.5f / 3);
-        TweenMoveY(moveY - 140f, 0.5f / 3).SetDelay(0.5f / 3);
+        TweenMoveY(startY - 140f, 0.5f / 3).SetDelay(0.5f / 3);
 		// Fires the hook at 0.5/3 + 0.2/3 ≈ 0.233s, waits 0.1s, then settles from 1.03 and y-140
 		// back to 1.0 and the original y.
 		var animation = FairyGUIAction.CreateSequence(this)
@@ -212,7 +212,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 					.AppendCallback(MiddleShowAnimationHook)
 					.AppendInterval(0.1f)
           .Append(this.DoTweenScale(new Vector2(1f, 1f), 0.5f / 3, true))
-          .Join(this.DoTweenMoveY(moveY, 0.5f / 3, true))
+          .Join(this.DoTweenMoveY(startY, 0.5f / 3, true))
           .OnComplete(callback).OnUpdate(() => {
           InvalidateBatchingState();
 		});
@@ -284,9 +284,9 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 	{
 		// Reverse of the middle show: rise 140 and grow to 1.05, then fade out while shrinking to
 		// 0.35 and dropping 800 below the start.
-		float moveY = y;
+		float startY = y;
 		TweenScale(new Vector2(1.05f, 1.05f), 0.5f / 3);
-		TweenMoveY(moveY - 140f, 0.5f / 3);
+		TweenMoveY(startY - 140f, 0.5f / 3);
 
 		var animation = FairyGUIAction.CreateSequence(this)
 					.AppendInterval(0.5f / 3)
@@ -298,7 +298,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 						TweenFade(0f, 0.5f / 3);
 					})
 						.Append(this.DoTweenScale(new Vector2(0.35f, 0.35f), 0.5f / 3, true))
-						.Join(this.DoTweenMoveY(moveY + 800f, 0.5f / 3, true))
+						.Join(this.DoTweenMoveY(startY + 800f, 0.5f / 3, true))
 						.OnComplete(CloseAndDispose).OnUpdate(() => {
 							InvalidateBatchingState();
 						});
@@ -325,14 +325,14 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 	{
 		// Buttons are looked up directly under contentPane first and only under adapterNode if
 		// missing, matching how OnShown attached them.
-		string[] TestArray = new string[]
+		string[] closeButtonNames = new string[]
 		{
 			"closeButton",
 			"fullScreenCloseButton"
 		};
-		foreach(string testName in TestArray)
+		foreach(string buttonName in closeButtonNames)
         {
-			GObject closeButton = contentPane.GetChild(testName);
+			GObject closeButton = contentPane.GetChild(buttonName);
 			if (closeButton != null) {
 				// Detached before closing so a second click during the hide animation cannot close
 				// the window twice.
@@ -340,7 +340,7 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 			} else {
 				GComponent adapterNode = contentPane.GetChild("adapterNode") as GComponent;
 				if (adapterNode != null) {
-					closeButton = adapterNode.GetChild(testName);
+					closeButton = adapterNode.GetChild(buttonName);
 					if (closeButton != null) {
 						closeButton.onClick.Remove(CloseBtnEvent);
 					}
@@ -513,20 +513,20 @@ public class PopupWindow<T> : FairyGUI.Window,IPopupWindow where T : FairyGUI.GC
 
 	protected override void OnShown()
     {
-		string[] TestArray = new string[]
+		string[] closeButtonNames = new string[]
 		{
 			"closeButton",
 			"fullScreenCloseButton"
 		};
-		foreach (string testName in TestArray)
+		foreach (string buttonName in closeButtonNames)
 		{
-			GObject closeButton = contentPane.GetChild(testName);
+			GObject closeButton = contentPane.GetChild(buttonName);
 			if (closeButton != null) {
 				closeButton.onClick.Add(CloseBtnEvent);
 			} else {
 				GComponent adapterNode = contentPane.GetChild("adapterNode") as GComponent;
 				if (adapterNode != null) {
-					closeButton = adapterNode.GetChild(testName);
+					closeButton = adapterNode.GetChild(buttonName);
 					if (closeButton != null) {
 						closeButton.onClick.Add(CloseBtnEvent);
 					}

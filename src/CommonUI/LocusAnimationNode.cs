@@ -82,30 +82,30 @@ namespace CommonUI
 		/// </summary>
 		public ObjectNode CreateObjectNode(Vector2 startPos, ObjectConfig objectData, bool pivotAsAnchor, float scale = 1f)
 		{
-			ObjectNode on = GetFromPool(ObjectNode.URL) as ObjectNode;
-			on.objectData = objectData;
-			on.iconNode.url = objectData.FullUrl;
-            on.iconNode.visible = true;
-            this.resourceAnimationNode.AddChild(on);
+			ObjectNode objectNode = GetFromPool(ObjectNode.URL) as ObjectNode;
+			objectNode.objectData = objectData;
+			objectNode.iconNode.url = objectData.FullUrl;
+            objectNode.iconNode.visible = true;
+            this.resourceAnimationNode.AddChild(objectNode);
             if (pivotAsAnchor)
             {
-	            on.SetPivot(0.5f, 0.5f, true);
+	            objectNode.SetPivot(0.5f, 0.5f, true);
             }
             else
             {
-	            on.SetPivot(0f, 0f, false);
+	            objectNode.SetPivot(0f, 0f, false);
             }
-            on.xy = startPos;
-            on.scale = Vector2.one * scale;
-			return on;
+            objectNode.xy = startPos;
+            objectNode.scale = Vector2.one * scale;
+			return objectNode;
 		}
 
 		public ObjectLocusNode CreateObjectLocusNode(ObjectNode objectNode, Vector2 startPos, Vector2 endPos, bool random, string locusName = null)
 		{
-			ObjectLocusNode ol = GetFromPool(ObjectLocusNode.URL) as ObjectLocusNode;
-			locusAnimationNode.AddChild(ol);
+			ObjectLocusNode locusNode = GetFromPool(ObjectLocusNode.URL) as ObjectLocusNode;
+			locusAnimationNode.AddChild(locusNode);
 			
-			ol.obj = objectNode;
+			locusNode.obj = objectNode;
 			String animName;
 			// Random picks locus1..locus9; the sequential branch cycles locus1..locus9 then
 			// locus0, e.g. LocusIndex 10 gives "locus0".
@@ -119,16 +119,16 @@ namespace CommonUI
 				animName = string.Format("locus{0}", LocusIndex % 10);
 			}
 
-			ol.Reload(startPos, endPos, animName, locusName);
-			_objectLocusNodes.Add(ol);
-			return ol;
+			locusNode.Reload(startPos, endPos, animName, locusName);
+			_objectLocusNodes.Add(locusNode);
+			return locusNode;
 		}
 		
 		public IncomeCountNode CreateIncomeCountNode(ObjectKeyCount product, int index, Vector2 startPos, bool isAdd = true, float scale = 1f, int mantoId = 0)
 		{
 			// Income and effect nodes receive this as objectPool, so they presumably hand
 			// themselves back on Stop.
-			IncomeCountNode income = GetFromPool("ui://qplaitbvnge3tah7") as IncomeCountNode;
+			IncomeCountNode income = GetFromPool(IncomeCountNode.URL) as IncomeCountNode;
 			oreAnimationNode.AddChild(income);
 			income.objectPool = this;
 			income.position = startPos;
@@ -140,26 +140,26 @@ namespace CommonUI
 
 		public EffectPoolNode CreateEffectPoolNode(Vector2 startPos, Vector2 size, float scale = 1f, bool changePivot = true)
 		{
-			EffectPoolNode eft = GetFromPool("ui://qplaitbvnge3tah8") as EffectPoolNode;
-			oreEffectNode.AddChild(eft);
-			eft.objectPool = this;
+			EffectPoolNode effectNode = GetFromPool(EffectPoolNode.URL) as EffectPoolNode;
+			oreEffectNode.AddChild(effectNode);
+			effectNode.objectPool = this;
 			// Shifts down by half the height, e.g. size.y 80 places the effect 40 below startPos.
-			eft.xy = startPos + new Vector2(0, size.y / 2f);
-			eft.fileName = "eft_ui_206";
+			effectNode.xy = startPos + new Vector2(0, size.y / 2f);
+			effectNode.fileName = "eft_ui_206";
 			if (changePivot)
 			{
-				eft.SetPivot(0.5f, 0.5f);
-				eft.SetScale(scale, scale);
+				effectNode.SetPivot(0.5f, 0.5f);
+				effectNode.SetScale(scale, scale);
 			}
 			else
 			{
-				eft.SetPivot(0f, 0f);
-				eft.SetScale(1f, 1f);
+				effectNode.SetPivot(0f, 0f);
+				effectNode.SetScale(1f, 1f);
 			}
-			eft.Reload("ui1");
-			_effectPoolNodes.Add(eft);
+			effectNode.Reload("ui1");
+			_effectPoolNodes.Add(effectNode);
 			
-			return eft;
+			return effectNode;
 		}
 		
 		private void LocusUpdate(object param=null)
@@ -168,14 +168,14 @@ namespace CommonUI
 			{
 				if (node.isDone)
 				{
-					ObjectNode on = node.obj;
-					if (on.objectData.Type == "resource" && on.objectData.Key == "resourceGold")
+					ObjectNode objectNode = node.obj;
+					if (objectNode.objectData.Type == "resource" && objectNode.objectData.Key == "resourceGold")
 					{
 						PumpGoldResourceBar();
 					}
 					
-					resourceAnimationNode.RemoveChild(on);
-					ReturnToPool(on);
+					resourceAnimationNode.RemoveChild(objectNode);
+					ReturnToPool(objectNode);
 					
 					this.locusAnimationNode.RemoveChild(node);
 					ReturnToPool(node);
