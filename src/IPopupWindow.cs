@@ -13,12 +13,12 @@ public interface IPopupWindow
 	/// </summary>
 	bool HasBackgroundAlphaChannel { get; }
 	/// <summary>
-	/// Whether the back key may close it now.
-	/// </summary>
-	/// <summary>
 	/// The name of its view component.
 	/// </summary>
 	string ResourceName { get; }
+	/// <summary>
+	/// Whether the back key may close it now.
+	/// </summary>
 	bool CanQuit();
 	void CloseWindowDoEvent(OnRemovedFromStageEvent removedFromStageEvent);
 	void reloadTopResource();

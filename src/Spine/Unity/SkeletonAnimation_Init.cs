@@ -56,10 +56,10 @@ namespace Spine.Unity
 				Animation animation = data.AddAnimation(item.Key, animationJson.floatValue("duration"));
 				foreach (KeyValuePair<string, object> boneKeys in animationJson.dictionaryValue("bones"))
 				{
-					foreach (object key in (List<object>)boneKeys.Value)
+					foreach (object entry in (List<object>)boneKeys.Value)
 					{
-						List<object> k = (List<object>)key;
-						animation.AddKey(boneKeys.Key, k[0].toFloat(), k[1].toFloat() * scale, k[2].toFloat() * scale);
+						List<object> keyframe = (List<object>)entry;
+						animation.AddKey(boneKeys.Key, keyframe[0].toFloat(), keyframe[1].toFloat() * scale, keyframe[2].toFloat() * scale);
 					}
 				}
 			}
