@@ -10,7 +10,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Pop-ups (issue 4) and scene transitions: each test starts and ends on the bare main screen.
+/// Pop-ups and scene transitions: each test starts and ends on the bare main screen.
 /// </summary>
 [Collection("game")]
 public class PopupTests
